@@ -37,7 +37,7 @@ namespace AzureToolkit.Moles {
                 // UnCurry turns the one-argument delegate into one that also takes the
                 // AzureEntityTable<T> receiver, since the runtime detour always passes the
                 // instance first; the test's delegate then ignores that receiver.
-                MolesDelegates.Action<AzureEntityTable<T>, IEnumerable<T>> b = value.UnCurry();
+                MolesDelegates.Action<AzureEntityTable<T>, IEnumerable<T>> b = value.UnCurry<AzureEntityTable<T>, IEnumerable<T>>();
                 // Passing base.Instance scopes the detour to this one object; other instances keep
                 // their real Add. With the parameterless constructor the mole is built without an
                 // instance given here.
@@ -48,7 +48,7 @@ namespace AzureToolkit.Moles {
         public MolesDelegates.Action<IEnumerable<T>> AddOrUpdateIEnumerableOfT {
             [MoleMethodAttribute("AddOrUpdate", MoleBindingFlags.InstancePublic)]
             set {
-                MolesDelegates.Action<AzureEntityTable<T>, IEnumerable<T>> b = value.UnCurry();
+                MolesDelegates.Action<AzureEntityTable<T>, IEnumerable<T>> b = value.UnCurry<AzureEntityTable<T>, IEnumerable<T>>();
                 MoleRuntime.SetMolePublicInstance(b, typeof(AzureEntityTable<T>), base.Instance, "AddOrUpdate", typeof(IEnumerable<T>));
             }
         }
@@ -87,7 +87,7 @@ namespace AzureToolkit.Moles {
         public MolesDelegates.Func<object, List<GenericEntity>> BuildObjectRowsObject {
             [MoleMethodAttribute("BuildObjectRows", MoleBindingFlags.InstanceNonPublic)]
             set {
-                MolesDelegates.Func<AzureEntityTable<T>, object, List<GenericEntity>> b = value.UnCurry();
+                MolesDelegates.Func<AzureEntityTable<T>, object, List<GenericEntity>> b = value.UnCurry<AzureEntityTable<T>, object, List<GenericEntity>>();
                 // BuildObjectRows is non-public, so it is registered with SetMoleNonPublicInstance
                 // and matched by its name and single object parameter, not through a public API.
                 MoleRuntime.SetMoleNonPublicInstance(b, typeof(AzureEntityTable<T>), base.Instance, "BuildObjectRows", typeof(object));
@@ -122,7 +122,7 @@ namespace AzureToolkit.Moles {
         public MolesDelegates.Action<object, ReadingWritingEntityEventArgs> GenericServiceContext_WritingEntityObjectReadingWritingEntityEventArgs {
             [MoleMethodAttribute("GenericServiceContext_WritingEntity", MoleBindingFlags.InstanceNonPublic)]
             set {
-                MolesDelegates.Action<AzureEntityTable<T>, object, ReadingWritingEntityEventArgs> b = value.UnCurry();
+                MolesDelegates.Action<AzureEntityTable<T>, object, ReadingWritingEntityEventArgs> b = value.UnCurry<AzureEntityTable<T>, object, ReadingWritingEntityEventArgs>();
                 MoleRuntime.SetMoleNonPublicInstance(b, typeof(AzureEntityTable<T>), base.Instance, "GenericServiceContext_WritingEntity", typeof(object), typeof(ReadingWritingEntityEventArgs));
             }
         }
@@ -130,7 +130,7 @@ namespace AzureToolkit.Moles {
         public MolesDelegates.Func<Expression<Func<T, bool>>, ICollection<T>> GetAllExpressionOfFuncOfTBoolean {
             [MoleMethodAttribute("GetAll", MoleBindingFlags.InstancePublic)]
             set {
-                MolesDelegates.Func<AzureEntityTable<T>, Expression<Func<T, bool>>, ICollection<T>> b = value.UnCurry();
+                MolesDelegates.Func<AzureEntityTable<T>, Expression<Func<T, bool>>, ICollection<T>> b = value.UnCurry<AzureEntityTable<T>, Expression<Func<T, bool>>, ICollection<T>>();
                 MoleRuntime.SetMolePublicInstance(b, typeof(AzureEntityTable<T>), base.Instance, "GetAll", typeof(Expression<Func<T, bool>>));
             }
         }
@@ -138,7 +138,7 @@ namespace AzureToolkit.Moles {
         public MolesDelegates.Func<Expression<Func<T, bool>>, T> GetExpressionOfFuncOfTBoolean {
             [MoleMethodAttribute("Get", MoleBindingFlags.InstancePublic)]
             set {
-                MolesDelegates.Func<AzureEntityTable<T>, Expression<Func<T, bool>>, T> b = value.UnCurry();
+                MolesDelegates.Func<AzureEntityTable<T>, Expression<Func<T, bool>>, T> b = value.UnCurry<AzureEntityTable<T>, Expression<Func<T, bool>>, T>();
                 MoleRuntime.SetMolePublicInstance(b, typeof(AzureEntityTable<T>), base.Instance, "Get", typeof(Expression<Func<T, bool>>));
             }
         }
@@ -156,7 +156,7 @@ namespace AzureToolkit.Moles {
         public MolesDelegates.Action<object, ReadingWritingEntityEventArgs> OnReadingEntityObjectReadingWritingEntityEventArgs {
             [MoleMethodAttribute("OnReadingEntity", MoleBindingFlags.InstanceNonPublic)]
             set {
-                MolesDelegates.Action<AzureEntityTable<T>, object, ReadingWritingEntityEventArgs> b = value.UnCurry();
+                MolesDelegates.Action<AzureEntityTable<T>, object, ReadingWritingEntityEventArgs> b = value.UnCurry<AzureEntityTable<T>, object, ReadingWritingEntityEventArgs>();
                 MoleRuntime.SetMoleNonPublicInstance(b, typeof(AzureEntityTable<T>), base.Instance, "OnReadingEntity", typeof(object), typeof(ReadingWritingEntityEventArgs));
             }
         }
@@ -166,7 +166,7 @@ namespace AzureToolkit.Moles {
             set {
                 // A property getter is detoured through its accessor name get_Query, which takes
                 // no parameters, so no parameter types follow.
-                MoleRuntime.SetMolePublicInstance(value.UnCurry(), typeof(AzureEntityTable<T>), base.Instance, "get_Query");
+                MoleRuntime.SetMolePublicInstance(value.UnCurry<AzureEntityTable<T>, IQueryable<T>>(), typeof(AzureEntityTable<T>), base.Instance, "get_Query");
             }
         }
         

@@ -15,8 +15,8 @@ namespace AzureToolkit.Moles
     [DebuggerNonUserCode]
     [DebuggerDisplay("Mole = FilesBlobContainer")]
     [SuppressMessage("Microsoft.Design", "CA1010:CollectionsShouldImplementGenericInterface", Justification = "Moles の使い方を簡単にするために必要")]
-    [MoleClass(typeof(global::FilesBlobContainer))]
-    public class MFilesBlobContainer : MoleBase<global::FilesBlobContainer>
+    [MoleClass(typeof(global::AzureToolkit.FilesBlobContainer))]
+    public class MFilesBlobContainer : MoleBase<global::AzureToolkit.FilesBlobContainer>
     {
         /// <summary>
         /// インスタンスを初期化します。
@@ -28,7 +28,7 @@ namespace AzureToolkit.Moles
         /// インスタンスを初期化します。
         /// </summary>
         /// <param name="instance">対象の FilesBlobContainer インスタンス。</param>
-        public MFilesBlobContainer(global::FilesBlobContainer instance) : base(instance)
+        public MFilesBlobContainer(global::AzureToolkit.FilesBlobContainer instance) : base(instance)
         {
         }
 
@@ -59,7 +59,7 @@ namespace AzureToolkit.Moles
             {
                 // As with the exception mole, the setter is write-only and attaches the behaviour
                 // to the whole type for all threads in scope.
-                MoleBehaviors.AttachToType(typeof(global::FilesBlobContainer), value);
+                MoleBehaviors.AttachToType(typeof(global::AzureToolkit.FilesBlobContainer), value);
             }
         }
 
@@ -72,7 +72,7 @@ namespace AzureToolkit.Moles
         {
             // Calls made through the IAzureBlobContainer<byte[]> interface are routed to the given
             // target. Returning this lets a test chain the binding onto the construction.
-            MoleRuntime.Bind<global::FilesBlobContainer, MFilesBlobContainer, IAzureBlobContainer<byte[]>>(this, target);
+            MoleRuntime.Bind<global::AzureToolkit.FilesBlobContainer, MFilesBlobContainer, IAzureBlobContainer<byte[]>>(this, target);
             return this;
         }
         /// <summary>
@@ -80,7 +80,7 @@ namespace AzureToolkit.Moles
         /// </summary>
         [SuppressMessage("Microsoft.Design", "CA1033:InterfaceMethodsShouldBeCallableByChildTypes", Justification = "Moles の使い方を簡単にするために必要")]
         [SuppressMessage("Microsoft.StyleCop.CSharp.MaintainabilityRules", "SA1600:ElementsMustBeDocumented", Justification = "Moles の使い方を簡単にするために必要")]
-        public static MolesDelegates.Action<global::FilesBlobContainer, Microsoft.WindowsAzure.CloudStorageAccount, string, string> ConstructorCloudStorageAccountStringString
+        public static MolesDelegates.Action<global::AzureToolkit.FilesBlobContainer, Microsoft.WindowsAzure.CloudStorageAccount, string, string> ConstructorCloudStorageAccountStringString
         {
             [MoleMethod(".ctor", MoleBindingFlags.Instance | MoleBindingFlags.Public)]
             set
@@ -88,7 +88,7 @@ namespace AzureToolkit.Moles
                 // A null instance is passed because a constructor detour has no existing object to
                 // bind to. The delegate gets the object under construction followed by the account
                 // and the two strings.
-                MoleRuntime.SetMolePublicInstance(value, typeof(global::FilesBlobContainer)                   , null, ".ctor", new System.Type[] {
+                MoleRuntime.SetMolePublicInstance(value, typeof(global::AzureToolkit.FilesBlobContainer)                   , null, ".ctor", new System.Type[] {
                         typeof(Microsoft.WindowsAzure.CloudStorageAccount),
                         typeof(string),
                         typeof(string)});
@@ -100,7 +100,7 @@ namespace AzureToolkit.Moles
         /// </summary>
         [SuppressMessage("Microsoft.Design", "CA1033:InterfaceMethodsShouldBeCallableByChildTypes", Justification = "Moles の使い方を簡単にするために必要")]
         [SuppressMessage("Microsoft.StyleCop.CSharp.MaintainabilityRules", "SA1600:ElementsMustBeDocumented", Justification = "Moles の使い方を簡単にするために必要")]
-        public static MolesDelegates.Action<global::FilesBlobContainer, Microsoft.WindowsAzure.CloudStorageAccount, string, string, Microsoft.WindowsAzure.StorageClient.BlobContainerPermissions> ConstructorCloudStorageAccountStringStringBlobContainerPermissions
+        public static MolesDelegates.Action<global::AzureToolkit.FilesBlobContainer, Microsoft.WindowsAzure.CloudStorageAccount, string, string, Microsoft.WindowsAzure.StorageClient.BlobContainerPermissions> ConstructorCloudStorageAccountStringStringBlobContainerPermissions
         {
             [MoleMethod(".ctor", MoleBindingFlags.Instance | MoleBindingFlags.Public)]
             set
@@ -108,7 +108,7 @@ namespace AzureToolkit.Moles
                 // This overload differs from the three-argument one only by the trailing
                 // BlobContainerPermissions. Both Type arrays must stay exact, or the wrong
                 // constructor gets replaced.
-                MoleRuntime.SetMolePublicInstance(value, typeof(global::FilesBlobContainer)                   , null, ".ctor", new System.Type[] {
+                MoleRuntime.SetMolePublicInstance(value, typeof(global::AzureToolkit.FilesBlobContainer)                   , null, ".ctor", new System.Type[] {
                         typeof(Microsoft.WindowsAzure.CloudStorageAccount),
                         typeof(string),
                         typeof(string),
@@ -129,7 +129,7 @@ namespace AzureToolkit.Moles
                 // Passing base.Instance limits the detour to this one object. UnCurry widens the
                 // parameterless delegate to one that also takes the instance, which it ignores. An
                 // empty Type array selects the parameterless overload.
-                MoleRuntime.SetMolePublicInstance(value.UnCurry<global::FilesBlobContainer>(), typeof(global::FilesBlobContainer)                   , base.Instance, "DeleteContainer", new Type[0]);
+                MoleRuntime.SetMolePublicInstance(value.UnCurry<global::AzureToolkit.FilesBlobContainer>(), typeof(global::AzureToolkit.FilesBlobContainer)                   , base.Instance, "DeleteContainer", new Type[0]);
             }
         }
         
@@ -145,7 +145,7 @@ namespace AzureToolkit.Moles
             {
                 // Only this instance is affected. The string parameter is the argument passed to
                 // Delete, and an instance parameter is added by UnCurry.
-                MoleRuntime.SetMolePublicInstance(value.UnCurry<global::FilesBlobContainer, string>(), typeof(global::FilesBlobContainer)                   , base.Instance, "Delete", new System.Type[] {
+                MoleRuntime.SetMolePublicInstance(value.UnCurry<global::AzureToolkit.FilesBlobContainer, string>(), typeof(global::AzureToolkit.FilesBlobContainer)                   , base.Instance, "Delete", new System.Type[] {
                         typeof(string)});
             }
         }
@@ -162,7 +162,7 @@ namespace AzureToolkit.Moles
             {
                 // EnsureExist takes no arguments, so an empty Type array identifies it. The detour
                 // applies to base.Instance only.
-                MoleRuntime.SetMolePublicInstance(value.UnCurry<global::FilesBlobContainer>(), typeof(global::FilesBlobContainer)                   , base.Instance, "EnsureExist", new Type[0]);
+                MoleRuntime.SetMolePublicInstance(value.UnCurry<global::AzureToolkit.FilesBlobContainer>(), typeof(global::AzureToolkit.FilesBlobContainer)                   , base.Instance, "EnsureExist", new Type[0]);
             }
         }
         
@@ -178,7 +178,7 @@ namespace AzureToolkit.Moles
             {
                 // The handler's sequence is returned as is, so an empty or null sequence from the
                 // delegate is what callers of GetAll see.
-                MoleRuntime.SetMolePublicInstance(value.UnCurry<global::FilesBlobContainer, System.Collections.Generic.IEnumerable<byte[]>>(), typeof(global::FilesBlobContainer)                   , base.Instance, "GetAll", new Type[0]);
+                MoleRuntime.SetMolePublicInstance(value.UnCurry<global::AzureToolkit.FilesBlobContainer, System.Collections.Generic.IEnumerable<byte[]>>(), typeof(global::AzureToolkit.FilesBlobContainer)                   , base.Instance, "GetAll", new Type[0]);
             }
         }
         
@@ -194,7 +194,7 @@ namespace AzureToolkit.Moles
             {
                 // The string passed to Get reaches the delegate unchanged, and the returned byte
                 // array is what the caller receives.
-                MoleRuntime.SetMolePublicInstance(value.UnCurry<global::FilesBlobContainer, string, byte[]>(), typeof(global::FilesBlobContainer)                   , base.Instance, "Get", new System.Type[] {
+                MoleRuntime.SetMolePublicInstance(value.UnCurry<global::AzureToolkit.FilesBlobContainer, string, byte[]>(), typeof(global::AzureToolkit.FilesBlobContainer)                   , base.Instance, "Get", new System.Type[] {
                         typeof(string)});
             }
         }
@@ -211,7 +211,7 @@ namespace AzureToolkit.Moles
             {
                 // GetUri(string) is replaced for this instance only. The returned Uri goes
                 // straight to the caller.
-                MoleRuntime.SetMolePublicInstance(value.UnCurry<global::FilesBlobContainer, string, System.Uri>(), typeof(global::FilesBlobContainer)                   , base.Instance, "GetUri", new System.Type[] {
+                MoleRuntime.SetMolePublicInstance(value.UnCurry<global::AzureToolkit.FilesBlobContainer, string, System.Uri>(), typeof(global::AzureToolkit.FilesBlobContainer)                   , base.Instance, "GetUri", new System.Type[] {
                         typeof(string)});
             }
         }
@@ -228,7 +228,7 @@ namespace AzureToolkit.Moles
             {
                 // typeof(byte).MakeArrayType() is the same type as byte[], so this selects
                 // SaveAsync(string, byte[]).
-                MoleRuntime.SetMolePublicInstance(value.UnCurry<global::FilesBlobContainer, string, byte[]>(), typeof(global::FilesBlobContainer)                   , base.Instance, "SaveAsync", new System.Type[] {
+                MoleRuntime.SetMolePublicInstance(value.UnCurry<global::AzureToolkit.FilesBlobContainer, string, byte[]>(), typeof(global::AzureToolkit.FilesBlobContainer)                   , base.Instance, "SaveAsync", new System.Type[] {
                         typeof(string),
                         typeof(byte).MakeArrayType()});
             }
@@ -246,7 +246,7 @@ namespace AzureToolkit.Moles
             {
                 // Save and SaveAsync share the (string, byte[]) shape. They are told apart only by
                 // the method name string, so that string must match exactly.
-                MoleRuntime.SetMolePublicInstance(value.UnCurry<global::FilesBlobContainer, string, byte[]>(), typeof(global::FilesBlobContainer)                   , base.Instance, "Save", new System.Type[] {
+                MoleRuntime.SetMolePublicInstance(value.UnCurry<global::AzureToolkit.FilesBlobContainer, string, byte[]>(), typeof(global::AzureToolkit.FilesBlobContainer)                   , base.Instance, "Save", new System.Type[] {
                         typeof(string),
                         typeof(byte).MakeArrayType()});
             }
@@ -265,7 +265,7 @@ namespace AzureToolkit.Moles
                 // <GetAll>b__3 is bound as a non-public instance member of this object. It takes
                 // one IListBlobItem and returns its bytes, and replacing it changes what GetAll
                 // yields per item without replacing GetAll itself.
-                MoleRuntime.SetMoleNonPublicInstance(value.UnCurry<global::FilesBlobContainer, Microsoft.WindowsAzure.StorageClient.IListBlobItem, byte[]>(), typeof(global::FilesBlobContainer)                   , base.Instance, "<GetAll>b__3", new System.Type[] {
+                MoleRuntime.SetMoleNonPublicInstance(value.UnCurry<global::AzureToolkit.FilesBlobContainer, Microsoft.WindowsAzure.StorageClient.IListBlobItem, byte[]>(), typeof(global::AzureToolkit.FilesBlobContainer)                   , base.Instance, "<GetAll>b__3", new System.Type[] {
                         typeof(Microsoft.WindowsAzure.StorageClient.IListBlobItem)});
             }
         }
@@ -281,7 +281,7 @@ namespace AzureToolkit.Moles
             {
                 // <SaveAsync>b__1 is static and non-public. Assigning it here affects every
                 // instance, even though the property sits among the per-instance members.
-                MoleRuntime.SetMoleNonPublicStatic(value, typeof(global::FilesBlobContainer)                    , "<SaveAsync>b__1", new System.Type[] {
+                MoleRuntime.SetMoleNonPublicStatic(value, typeof(global::AzureToolkit.FilesBlobContainer)                    , "<SaveAsync>b__1", new System.Type[] {
                         typeof(System.IAsyncResult)});
             }
         }
@@ -297,7 +297,7 @@ namespace AzureToolkit.Moles
             /// </summary>
             [SuppressMessage("Microsoft.Design", "CA1033:InterfaceMethodsShouldBeCallableByChildTypes", Justification = "Moles の使い方を簡単にするために必要")]
             [SuppressMessage("Microsoft.StyleCop.CSharp.MaintainabilityRules", "SA1600:ElementsMustBeDocumented", Justification = "Moles の使い方を簡単にするために必要")]
-            public static MolesDelegates.Action<global::FilesBlobContainer> DeleteContainer
+            public static MolesDelegates.Action<global::AzureToolkit.FilesBlobContainer> DeleteContainer
             {
                 [MoleMethod("DeleteContainer", MoleBindingFlags.Instance | MoleBindingFlags.Public)]
                 set
@@ -305,7 +305,7 @@ namespace AzureToolkit.Moles
                     // Passing null instead of an instance applies the detour to every
                     // FilesBlobContainer. The delegate receives the instance being called as its
                     // first argument.
-                    MoleRuntime.SetMolePublicInstance(value, typeof(global::FilesBlobContainer), null, "DeleteContainer", new Type[0]);
+                    MoleRuntime.SetMolePublicInstance(value, typeof(global::AzureToolkit.FilesBlobContainer), null, "DeleteContainer", new Type[0]);
                 }
             }
 
@@ -314,14 +314,14 @@ namespace AzureToolkit.Moles
             /// </summary>
             [SuppressMessage("Microsoft.Design", "CA1033:InterfaceMethodsShouldBeCallableByChildTypes", Justification = "Moles の使い方を簡単にするために必要")]
             [SuppressMessage("Microsoft.StyleCop.CSharp.MaintainabilityRules", "SA1600:ElementsMustBeDocumented", Justification = "Moles の使い方を簡単にするために必要")]
-            public static MolesDelegates.Action<global::FilesBlobContainer, string> DeleteString
+            public static MolesDelegates.Action<global::AzureToolkit.FilesBlobContainer, string> DeleteString
             {
                 [MoleMethod("Delete", MoleBindingFlags.Instance | MoleBindingFlags.Public)]
                 set
                 {
                     // Every instance is affected. The delegate receives the instance, then the
                     // string that was passed to Delete.
-                    MoleRuntime.SetMolePublicInstance(value, typeof(global::FilesBlobContainer), null, "Delete", new System.Type[] {
+                    MoleRuntime.SetMolePublicInstance(value, typeof(global::AzureToolkit.FilesBlobContainer), null, "Delete", new System.Type[] {
                         typeof(string)});
                 }
             }
@@ -331,12 +331,12 @@ namespace AzureToolkit.Moles
             /// </summary>
             [SuppressMessage("Microsoft.Design", "CA1033:InterfaceMethodsShouldBeCallableByChildTypes", Justification = "Moles の使い方を簡単にするために必要")]
             [SuppressMessage("Microsoft.StyleCop.CSharp.MaintainabilityRules", "SA1600:ElementsMustBeDocumented", Justification = "Moles の使い方を簡単にするために必要")]
-            public static MolesDelegates.Action<global::FilesBlobContainer> EnsureExist
+            public static MolesDelegates.Action<global::AzureToolkit.FilesBlobContainer> EnsureExist
             {
                 [MoleMethod("EnsureExist", MoleBindingFlags.Instance | MoleBindingFlags.Public)]
                 set
                 {
-                    MoleRuntime.SetMolePublicInstance(value, typeof(global::FilesBlobContainer), null, "EnsureExist", new Type[0]);
+                    MoleRuntime.SetMolePublicInstance(value, typeof(global::AzureToolkit.FilesBlobContainer), null, "EnsureExist", new Type[0]);
                 }
             }
 
@@ -345,14 +345,14 @@ namespace AzureToolkit.Moles
             /// </summary>
             [SuppressMessage("Microsoft.Design", "CA1033:InterfaceMethodsShouldBeCallableByChildTypes", Justification = "Moles の使い方を簡単にするために必要")]
             [SuppressMessage("Microsoft.StyleCop.CSharp.MaintainabilityRules", "SA1600:ElementsMustBeDocumented", Justification = "Moles の使い方を簡単にするために必要")]
-            public static MolesDelegates.Func<global::FilesBlobContainer, System.Collections.Generic.IEnumerable<byte[]>> GetAll
+            public static MolesDelegates.Func<global::AzureToolkit.FilesBlobContainer, System.Collections.Generic.IEnumerable<byte[]>> GetAll
             {
                 [MoleMethod("GetAll", MoleBindingFlags.Instance | MoleBindingFlags.Public)]
                 set
                 {
                     // Every container returns whatever this delegate yields, and the calling
                     // instance is supplied as the first argument.
-                    MoleRuntime.SetMolePublicInstance(value, typeof(global::FilesBlobContainer), null, "GetAll", new Type[0]);
+                    MoleRuntime.SetMolePublicInstance(value, typeof(global::AzureToolkit.FilesBlobContainer), null, "GetAll", new Type[0]);
                 }
             }
 
@@ -361,12 +361,12 @@ namespace AzureToolkit.Moles
             /// </summary>
             [SuppressMessage("Microsoft.Design", "CA1033:InterfaceMethodsShouldBeCallableByChildTypes", Justification = "Moles の使い方を簡単にするために必要")]
             [SuppressMessage("Microsoft.StyleCop.CSharp.MaintainabilityRules", "SA1600:ElementsMustBeDocumented", Justification = "Moles の使い方を簡単にするために必要")]
-            public static MolesDelegates.Func<global::FilesBlobContainer, string, byte[] > GetString
+            public static MolesDelegates.Func<global::AzureToolkit.FilesBlobContainer, string, byte[] > GetString
             {
                 [MoleMethod("Get", MoleBindingFlags.Instance | MoleBindingFlags.Public)]
                 set
                 {
-                    MoleRuntime.SetMolePublicInstance(value, typeof(global::FilesBlobContainer), null, "Get", new System.Type[] {
+                    MoleRuntime.SetMolePublicInstance(value, typeof(global::AzureToolkit.FilesBlobContainer), null, "Get", new System.Type[] {
                         typeof(string)});
                 }
             }
@@ -376,12 +376,12 @@ namespace AzureToolkit.Moles
             /// </summary>
             [SuppressMessage("Microsoft.Design", "CA1033:InterfaceMethodsShouldBeCallableByChildTypes", Justification = "Moles の使い方を簡単にするために必要")]
             [SuppressMessage("Microsoft.StyleCop.CSharp.MaintainabilityRules", "SA1600:ElementsMustBeDocumented", Justification = "Moles の使い方を簡単にするために必要")]
-            public static MolesDelegates.Func<global::FilesBlobContainer, string, System.Uri > GetUriString
+            public static MolesDelegates.Func<global::AzureToolkit.FilesBlobContainer, string, System.Uri > GetUriString
             {
                 [MoleMethod("GetUri", MoleBindingFlags.Instance | MoleBindingFlags.Public)]
                 set
                 {
-                    MoleRuntime.SetMolePublicInstance(value, typeof(global::FilesBlobContainer), null, "GetUri", new System.Type[] {
+                    MoleRuntime.SetMolePublicInstance(value, typeof(global::AzureToolkit.FilesBlobContainer), null, "GetUri", new System.Type[] {
                         typeof(string)});
                 }
             }
@@ -391,14 +391,14 @@ namespace AzureToolkit.Moles
             /// </summary>
             [SuppressMessage("Microsoft.Design", "CA1033:InterfaceMethodsShouldBeCallableByChildTypes", Justification = "Moles の使い方を簡単にするために必要")]
             [SuppressMessage("Microsoft.StyleCop.CSharp.MaintainabilityRules", "SA1600:ElementsMustBeDocumented", Justification = "Moles の使い方を簡単にするために必要")]
-            public static MolesDelegates.Action<global::FilesBlobContainer, string, byte[]> SaveAsyncStringByteArray
+            public static MolesDelegates.Action<global::AzureToolkit.FilesBlobContainer, string, byte[]> SaveAsyncStringByteArray
             {
                 [MoleMethod("SaveAsync", MoleBindingFlags.Instance | MoleBindingFlags.Public)]
                 set
                 {
                     // The signature must stay (string, byte[]) here too. The instance comes first
                     // in the delegate's parameters.
-                    MoleRuntime.SetMolePublicInstance(value, typeof(global::FilesBlobContainer), null, "SaveAsync", new System.Type[] {
+                    MoleRuntime.SetMolePublicInstance(value, typeof(global::AzureToolkit.FilesBlobContainer), null, "SaveAsync", new System.Type[] {
                         typeof(string),
                         typeof(byte).MakeArrayType()});
                 }
@@ -409,14 +409,14 @@ namespace AzureToolkit.Moles
             /// </summary>
             [SuppressMessage("Microsoft.Design", "CA1033:InterfaceMethodsShouldBeCallableByChildTypes", Justification = "Moles の使い方を簡単にするために必要")]
             [SuppressMessage("Microsoft.StyleCop.CSharp.MaintainabilityRules", "SA1600:ElementsMustBeDocumented", Justification = "Moles の使い方を簡単にするために必要")]
-            public static MolesDelegates.Action<global::FilesBlobContainer, string, byte[]> SaveStringByteArray
+            public static MolesDelegates.Action<global::AzureToolkit.FilesBlobContainer, string, byte[]> SaveStringByteArray
             {
                 [MoleMethod("Save", MoleBindingFlags.Instance | MoleBindingFlags.Public)]
                 set
                 {
                     // This applies to all instances. If a per-instance Save delegate is also set,
                     // the two target the same method name on the same type.
-                    MoleRuntime.SetMolePublicInstance(value, typeof(global::FilesBlobContainer), null, "Save", new System.Type[] {
+                    MoleRuntime.SetMolePublicInstance(value, typeof(global::AzureToolkit.FilesBlobContainer), null, "Save", new System.Type[] {
                         typeof(string),
                         typeof(byte).MakeArrayType()});
                 }
@@ -426,7 +426,7 @@ namespace AzureToolkit.Moles
             /// </summary>
             [SuppressMessage("Microsoft.Design", "CA1033:InterfaceMethodsShouldBeCallableByChildTypes", Justification = "Moles の使い方を簡単にするために必要")]
             [SuppressMessage("Microsoft.StyleCop.CSharp.MaintainabilityRules", "SA1600:ElementsMustBeDocumented", Justification = "Moles の使い方を簡単にするために必要")]
-            public static MolesDelegates.Func<global::FilesBlobContainer, Microsoft.WindowsAzure.StorageClient.IListBlobItem, byte[]> _GetAllb__3IListBlobItem
+            public static MolesDelegates.Func<global::AzureToolkit.FilesBlobContainer, Microsoft.WindowsAzure.StorageClient.IListBlobItem, byte[]> _GetAllb__3IListBlobItem
             {
                 [MoleMethod("<GetAll>b__3", MoleBindingFlags.Instance | MoleBindingFlags.NonPublic)]
                 set
@@ -434,7 +434,7 @@ namespace AzureToolkit.Moles
                     // This is the all-instances counterpart of <GetAll>b__3. It uses the
                     // non-public setter with a null instance, so every container's per-item
                     // conversion is replaced.
-                    MoleRuntime.SetMoleNonPublicInstance(value, typeof(global::FilesBlobContainer), null, "<GetAll>b__3", new System.Type[] {
+                    MoleRuntime.SetMoleNonPublicInstance(value, typeof(global::AzureToolkit.FilesBlobContainer), null, "<GetAll>b__3", new System.Type[] {
                         typeof(Microsoft.WindowsAzure.StorageClient.IListBlobItem)});
                 }
             }

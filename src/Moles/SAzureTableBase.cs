@@ -98,6 +98,10 @@ namespace AzureToolkit.Moles {
                 behaved(objs);
                 return;
             }
+            if (this.__callBase) {
+                base.AddOrUpdate(objs);
+                return;
+            }
             IBehavior behavior = ((IBehaved)(this)).InstanceBehavior;
             behavior.VoidResult<SAzureTableBase<T>>(this, "AddOrUpdate");
         }
