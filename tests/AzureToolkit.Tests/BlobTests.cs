@@ -1,0 +1,144 @@
+using System;
+using System.Diagnostics;
+using System.Linq;
+using System.Threading;
+using AzureToolkit.Moles;
+using Azure;
+using Azure.Storage.Blobs;
+using Microsoft.WindowsAzure.StorageClient;
+using Xunit;
+
+namespace AzureToolkit.Tests
+{
+    public class Document
+    {
+        public string Title { get; set; }
+
+        public int Pages { get; set; }
+    }
+
+    public class BlobTests
+    {
+        [Fact]
+        public void EntitiesAreSavedReadListedAddressedAndDeleted()
+        {
+            string name = Emulator.UniqueName("docs");
+            var container = new EntitiesBlobContainer<Document>(Emulator.Account, name);
+            container.EnsureExist();
+
+            container.Save("a", new Document { Title = "first", Pages = 3 });
+            container.Save("b", new Document { Title = "second", Pages = 5 });
+            container.Save("a", new Document { Title = "first, again", Pages = 4 });
+
+            Assert.Equal(4, container.Get("a").Pages);
+            Assert.Equal(new[] { "first, again", "second" }, container.GetAll().Select(d => d.Title).OrderBy(t => t));
+            Assert.EndsWith("/" + name + "/b", container.GetUri("b").AbsoluteUri);
+
+            container.Delete("a");
+            Assert.Null(container.Get("a"));
+            container.DeleteContainer();
+        }
+
+        [Fact]
+        public void FilesKeepTheirContentType()
+        {
+            string name = Emulator.UniqueName("files");
+            var stub = new SFilesBlobContainer(Emulator.Account, name, "text/plain") { CallBase = true };
+            IAzureBlobContainer<byte[]> files = stub;
+            files.EnsureExist();
+
+            files.Save("note.txt", new byte[] { 104, 105 });
+
+            Assert.Equal(new byte[] { 104, 105 }, files.Get("note.txt"));
+            Assert.Single(files.GetAll());
+            var blob = new BlobContainerClient("UseDevelopmentStorage=true", name).GetBlobClient("note.txt");
+            Assert.Equal("text/plain", blob.GetProperties().Value.ContentType);
+            Assert.Equal(blob.Uri, files.GetUri("note.txt"));
+            files.Delete("note.txt");
+            Assert.Empty(files.GetAll());
+            files.DeleteContainer();
+        }
+
+        [Fact]
+        public void SaveAsyncIsReadBackOnceItCompletes()
+        {
+            var container = new EntitiesBlobContainer<Document>(Emulator.Account, Emulator.UniqueName("later"));
+            var files = new FilesBlobContainer(Emulator.Account, Emulator.UniqueName("later"), "application/octet-stream");
+            container.EnsureExist();
+            files.EnsureExist();
+
+            container.SaveAsync("a", new Document { Title = "later" });
+            files.SaveAsync("f", new byte[] { 1, 2, 3 });
+
+            Assert.Equal("later", Eventually(() => container.Get("a"))?.Title);
+            Assert.Equal(new byte[] { 1, 2, 3 }, Eventually(() => files.Get("f")));
+        }
+
+        [Fact]
+        public void RewritingALeasedEntityFailsUntilTheLeaseIsReleased()
+        {
+            string name = Emulator.UniqueName("leased");
+            var container = new EntitiesBlobContainer<Document>(Emulator.Account, name);
+            container.EnsureExist();
+            container.Save("a", new Document { Title = "first" });
+            CloudBlob blob = Emulator.Account.CreateCloudBlobClient().GetContainerReference(name).GetBlobReference("a");
+            string otherHoldersLease = blob.AcquireLease();
+
+            Assert.Throws<RequestFailedException>(() => container.Save("a", new Document { Title = "second" }));
+            Assert.Equal("first", container.Get("a").Title);
+
+            blob.ReleaseLease(otherHoldersLease);
+            container.Save("a", new Document { Title = "second" });
+            container.Save("a", new Document { Title = "third" });
+            Assert.Equal("third", container.Get("a").Title);
+        }
+
+        [Fact]
+        public void MoleOfGetAllsItemLambdaChangesWhatGetAllYields()
+        {
+            var container = new EntitiesBlobContainer<Document>(Emulator.Account, Emulator.UniqueName("moled"));
+            container.EnsureExist();
+            container.Save("a", new Document { Title = "real" });
+            var mole = new MEntitiesBlobContainer<Document>(container);
+            try
+            {
+                mole._GetAllb__4IListBlobItem = item => new Document { Title = "moled " + item.Uri.Segments.Last() };
+                Assert.Equal("moled a", container.GetAll().Single().Title);
+            }
+            finally
+            {
+                mole._GetAllb__4IListBlobItem = null;
+            }
+
+            Assert.Equal("real", container.GetAll().Single().Title);
+        }
+
+        [Fact]
+        public void InterfaceStubAnswersThroughItsDelegates()
+        {
+            var stub = new SIAzureBlobContainer<Document>();
+            IAzureBlobContainer<Document> container = stub;
+            string saved = null;
+            stub.SaveStringT = (id, d) => saved = id + ":" + d.Title;
+            stub.GetString = id => new Document { Title = id };
+
+            container.Save("a", new Document { Title = "t" });
+
+            Assert.Equal("a:t", saved);
+            Assert.Equal("b", container.Get("b").Title);
+            Assert.Throws<NotImplementedException>(() => container.GetAll());
+        }
+
+        private static T Eventually<T>(Func<T> read) where T : class
+        {
+            var clock = Stopwatch.StartNew();
+            T value;
+            while ((value = read()) == null && clock.Elapsed < TimeSpan.FromSeconds(10))
+            {
+                Thread.Sleep(50);
+            }
+
+            return value;
+        }
+    }
+}
