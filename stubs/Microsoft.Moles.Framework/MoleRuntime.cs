@@ -6,10 +6,12 @@
 // generic type, share one compiled body. A detour on one of them is told apart from the others by
 // the receiver's type and, for static and generic methods, only by the arguments' types; while a
 // body is detoured, an instantiation without a detour of its own runs the code compiled for the
-// instantiation that was detoured first. The body is restored once its last detour is taken back.
+// instantiation that was detoured first. The original body is restored once its last detour is
+// taken back (reaching into Harmony's record of its detours, as no public member undoes one).
 // Methods the JIT has inlined into callers compiled before the detour are not reached: build and
 // test with optimizations off (the Debug configuration).
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -405,10 +407,31 @@ namespace Microsoft.Moles.Framework.Moles
         {
             if (body.Entries.Count == 0 && body.NotImplementedTypes.Count == 0)
             {
-                Harmony.Unpatch(body.Patched, HarmonyPatchType.Prefix, Harmony.Id);
+                Restore(body.Patched);
                 BodiesByKey.Remove(KeyOf(body.Patched));
                 BodiesByPatched.Remove(body.Patched);
             }
+        }
+
+        /// <summary>
+        /// Puts the original code back. Harmony, once a method's last patch is removed, leaves a copy
+        /// of it in place; a copy of a body that several instantiations share is compiled for one of
+        /// them, so here the detour is undone and Harmony's record of the method dropped.
+        /// </summary>
+        private static void Restore(MethodBase method)
+        {
+            Assembly harmony = typeof(Harmony).Assembly;
+            var detours = (IDictionary)harmony.GetType("HarmonyLib.PatchTools").GetField("detours", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            var patchState = (IDictionary)harmony.GetType("HarmonyLib.HarmonySharedState").GetField("state", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            if (!detours.Contains(method) || !patchState.Contains(method))
+            {
+                Harmony.Unpatch(method, HarmonyPatchType.Prefix, Harmony.Id);
+                return;
+            }
+
+            ((IDisposable)detours[method]).Dispose();
+            detours.Remove(method);
+            patchState.Remove(method);
         }
 
         private static bool PrefixVoid(MethodBase __originalMethod, object __instance, object[] __args)
