@@ -59,22 +59,27 @@ namespace AzureToolkit.Tests
         [Fact]
         public void ACycleWithoutMessagesSleepsTheInterval()
         {
-            var queue = new FakeQueue(new SampleMessage { Text = "a", DequeueCount = 1 });
+            var handler = new ThrottledHandler(new SIAzureQueue<SampleMessage>());
             var slept = new List<TimeSpan>();
-            var done = new ManualResetEventSlim();
-            var handler = new SQueueHandler<SampleMessage>(queue.Stub) { CallBase = true };
             handler.SleepTimeSpan = interval =>
             {
                 slept.Add(interval);
-                done.Set();
                 throw new OperationCanceledException("stops the handler");
             };
+            var mole = new MGenericQueueHandler<SampleMessage>(handler);
+            mole.IntervalGet = () => TimeSpan.FromSeconds(7);
+            int cycles = 0;
+            try
+            {
+                Assert.Throws<OperationCanceledException>(() => handler.Throttle(() => cycles++ == 0));
+            }
+            finally
+            {
+                mole.IntervalGet = null;
+            }
 
-            handler.Every(TimeSpan.FromSeconds(7)).Do(new Command());
-
-            Assert.True(done.Wait(Wait));
+            Assert.Equal(2, cycles);
             Assert.Equal(new[] { TimeSpan.FromSeconds(7) }, slept);
-            Assert.Equal(new[] { "a" }, queue.Deleted);
         }
 
         [Fact]
@@ -147,6 +152,20 @@ namespace AzureToolkit.Tests
             Assert.True(cycled);
             Assert.Empty(command.Ran);
             Assert.Empty(queue.Deleted);
+        }
+
+        private sealed class ThrottledHandler : SGenericQueueHandler<SampleMessage>
+        {
+            public ThrottledHandler(IAzureQueue<SampleMessage> queue)
+                : base(queue)
+            {
+                this.CallBase = true;
+            }
+
+            public void Throttle(Func<bool> action)
+            {
+                this.RunWithThrottling(action);
+            }
         }
 
         /// <summary>A queue stub that hands out its messages once.</summary>
