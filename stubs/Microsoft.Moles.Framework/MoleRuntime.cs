@@ -291,12 +291,9 @@ namespace Microsoft.Moles.Framework.Moles
                 expected = new[] { method.DeclaringType }.Concat(expected).ToArray();
             }
 
-            Type[] given = mole.Method.GetParameters().Select(p => p.ParameterType).ToArray();
-            if (mole.Target != null && mole.Method.IsStatic && given.Length == expected.Length + 1)
-            {
-                given = given.Skip(1).ToArray();
-            }
-
+            MethodInfo invoke = mole.GetType().GetMethod("Invoke");
+            Type[] given = invoke.GetParameters().Select(p => p.ParameterType).Append(invoke.ReturnType).ToArray();
+            expected = expected.Append(method is MethodInfo ? ((MethodInfo)method).ReturnType : typeof(void)).ToArray();
             if (given.Length != expected.Length || given.Zip(expected, (g, e) => g.IsAssignableFrom(e) || e.IsAssignableFrom(g)).Contains(false))
             {
                 throw new ArgumentException(string.Format("{0} does not fit {1}.{2}", mole.GetType(), method.DeclaringType, method.Name));

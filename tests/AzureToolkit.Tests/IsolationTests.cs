@@ -133,7 +133,7 @@ namespace AzureToolkit.Tests
         }
 
         [Fact]
-        public void MoleOfAMemberTheTypeLacksThrowsNamingIt()
+        public void MoleOfAMemberTheTypeLacksOrOfAnotherShapeThrows()
         {
             MolesDelegates.Func<AzureQueueMessage, string> getter = m => "x";
 
@@ -141,6 +141,8 @@ namespace AzureToolkit.Tests
             Assert.Contains("get_Name", missing.Message);
             Assert.Throws<MissingMemberException>(() => MoleRuntime.SetMoleNonPublicInstance(getter, typeof(AzureQueueMessage), null, "get_Id"));
             Assert.Throws<MissingMemberException>(() => MoleRuntime.SetMolePublicInstance(getter, typeof(AzureQueueMessage), null, "get_Id", typeof(string)));
+            MolesDelegates.Func<AzureQueueMessage, int> wrongShape = m => 1;
+            Assert.Throws<ArgumentException>(() => MoleRuntime.SetMolePublicInstance(wrongShape, typeof(AzureQueueMessage), null, "get_Id"));
         }
 
         [Fact]

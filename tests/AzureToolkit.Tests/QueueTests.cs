@@ -119,6 +119,30 @@ namespace AzureToolkit.Tests
             Assert.Null(moled.GetMessage());
         }
 
+        [Fact]
+        public void BoundQueueRunsTheTargetsMembersUntilUnbound()
+        {
+            var queue = NewQueue(TimeSpan.FromSeconds(30));
+            var target = new SIAzureQueue<SampleMessage>
+            {
+                GetMessage = () => new SampleMessage { Text = "from the target" },
+                RetreiveApproximateMessageCount = () => 5,
+            };
+            var mole = new MAzureQueue<SampleMessage>(queue).Bind(target);
+            try
+            {
+                Assert.Equal("from the target", queue.GetMessage().Text);
+                Assert.Equal(5, queue.RetreiveApproximateMessageCount());
+            }
+            finally
+            {
+                mole.Bind(null);
+            }
+
+            Assert.Null(queue.GetMessage());
+            Assert.Equal(0, queue.RetreiveApproximateMessageCount());
+        }
+
         private static AzureQueue<SampleMessage> NewQueue(TimeSpan visibilityTimeout)
         {
             var queue = new AzureQueue<SampleMessage>(Emulator.Account, Emulator.UniqueName("queue"), visibilityTimeout);
