@@ -202,7 +202,11 @@ namespace AzureToolkit.Tests
             public void Run(SampleMessage message)
             {
                 this.Ran.Enqueue(message.Text);
-                this.Log.Add("run " + message.Text);
+                lock (this.Log)
+                {
+                    this.Log.Add("run " + message.Text);
+                }
+
                 if (this.Fails)
                 {
                     throw new InvalidOperationException("cannot handle " + message.Text);
