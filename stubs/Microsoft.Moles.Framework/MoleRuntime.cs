@@ -8,8 +8,10 @@
 // body is detoured, an instantiation without a detour of its own runs the code compiled for the
 // instantiation that was detoured first. The original body is restored once its last detour is
 // taken back (reaching into Harmony's record of its detours, as no public member undoes one).
-// Methods the JIT has inlined into callers compiled before the detour are not reached: build and
-// test with optimizations off (the Debug configuration).
+// A type-wide behavior reaches the type's own methods and constructors, not its generic methods
+// (only an instantiation can be detoured), and for a static member of a generic type it reaches
+// every reference-type instantiation. Methods the JIT has inlined into callers compiled before the
+// detour are not reached: build and test with optimizations off (the Debug configuration).
 using System;
 using System.Collections;
 using System.Collections.Generic;
