@@ -1,7 +1,5 @@
 using System;
-using System.Diagnostics;
 using System.Linq;
-using System.Threading;
 using AzureToolkit.Moles;
 using Azure;
 using Azure.Storage.Blobs;
@@ -70,8 +68,9 @@ namespace AzureToolkit.Tests
             container.SaveAsync("a", new Document { Title = "later" });
             files.SaveAsync("f", new byte[] { 1, 2, 3 });
 
-            Assert.Equal("later", Eventually(() => container.Get("a"))?.Title);
-            Assert.Equal(new byte[] { 1, 2, 3 }, Eventually(() => files.Get("f")));
+            Assert.True(Emulator.Eventually(() => container.Get("a") != null && files.Get("f") != null));
+            Assert.Equal("later", container.Get("a").Title);
+            Assert.Equal(new byte[] { 1, 2, 3 }, files.Get("f"));
         }
 
         [Fact]
@@ -127,18 +126,6 @@ namespace AzureToolkit.Tests
             Assert.Equal("a:t", saved);
             Assert.Equal("b", container.Get("b").Title);
             Assert.Throws<NotImplementedException>(() => container.GetAll());
-        }
-
-        private static T Eventually<T>(Func<T> read) where T : class
-        {
-            var clock = Stopwatch.StartNew();
-            T value;
-            while ((value = read()) == null && clock.Elapsed < TimeSpan.FromSeconds(10))
-            {
-                Thread.Sleep(50);
-            }
-
-            return value;
         }
     }
 }

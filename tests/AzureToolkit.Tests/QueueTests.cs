@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.Linq;
 using System.Threading;
 using AzureToolkit.Moles;
@@ -93,9 +92,9 @@ namespace AzureToolkit.Tests
             var queue = NewQueue(TimeSpan.FromSeconds(30));
 
             queue.AddMessageAsync(new SampleMessage { Text = "later" });
-            Assert.True(Eventually(() => queue.RetreiveApproximateMessageCount() == 1));
+            Assert.True(Emulator.Eventually(() => queue.RetreiveApproximateMessageCount() == 1));
             queue.DeleteMessageAsync(queue.GetMessage());
-            Assert.True(Eventually(() => queue.RetreiveApproximateMessageCount() == 0));
+            Assert.True(Emulator.Eventually(() => queue.RetreiveApproximateMessageCount() == 0));
         }
 
         [Fact]
@@ -148,17 +147,6 @@ namespace AzureToolkit.Tests
             var queue = new AzureQueue<SampleMessage>(Emulator.Account, Emulator.UniqueName("queue"), visibilityTimeout);
             queue.EnsureExist();
             return queue;
-        }
-
-        private static bool Eventually(Func<bool> condition)
-        {
-            var clock = Stopwatch.StartNew();
-            while (!condition() && clock.Elapsed < TimeSpan.FromSeconds(10))
-            {
-                Thread.Sleep(50);
-            }
-
-            return condition();
         }
     }
 }

@@ -1,4 +1,6 @@
 using System;
+using System.Diagnostics;
+using System.Threading;
 using AzureToolkit;
 using Microsoft.WindowsAzure;
 using Microsoft.WindowsAzure.StorageClient;
@@ -40,6 +42,18 @@ namespace AzureToolkit.Tests
         public static CloudStorageAccount Account
         {
             get { return CloudStorageAccount.DevelopmentStorageAccount; }
+        }
+
+        /// <summary>Waits up to ten seconds for the condition; whether it came true.</summary>
+        public static bool Eventually(Func<bool> condition)
+        {
+            var clock = Stopwatch.StartNew();
+            while (!condition() && clock.Elapsed < TimeSpan.FromSeconds(10))
+            {
+                Thread.Sleep(50);
+            }
+
+            return condition();
         }
 
         public static string UniqueName(string prefix)
