@@ -4,10 +4,12 @@
 //
 // Limits of this stand-in: reference-type instantiations of a generic method, or of a member of a
 // generic type, share one compiled body. A detour on one of them is told apart from the others by
-// the receiver's type and, for static and generic methods, only by the arguments' types; while a
-// body is detoured, an instantiation without a detour of its own runs the code compiled for the
-// instantiation that was detoured first. The original body is restored once its last detour is
-// taken back (reaching into Harmony's record of its detours, as no public member undoes one).
+// the receiver's type and, for static and generic methods, only by the arguments' types. While a
+// body is detoured, an instance of another instantiation of the type runs a copy of the member
+// compiled for its own (made with the DynamicMethodDefinition that Harmony bundles); a static or
+// generic method without a detour of its own runs the code compiled for the instantiation that
+// was detoured first. The original body is restored once its last detour is taken back (reaching
+// into Harmony's record of its detours, as no public member undoes one).
 // A type-wide behavior reaches the type's own methods and constructors, not its generic methods
 // (only an instantiation can be detoured), and for a static member of a generic type it reaches
 // every reference-type instantiation. Methods the JIT has inlined into callers compiled before the
@@ -34,6 +36,7 @@ namespace Microsoft.Moles.Framework.Moles
         private static readonly Dictionary<string, Body> BodiesByKey = new Dictionary<string, Body>();
         private static readonly Dictionary<MethodBase, Body> BodiesByPatched = new Dictionary<MethodBase, Body>();
         private static readonly Dictionary<Type, string[]> NamesByMoledType = new Dictionary<Type, string[]>();
+        private static readonly Dictionary<MethodBase, MethodInfo> OwnCopies = new Dictionary<MethodBase, MethodInfo>();
 
         private delegate object Handler(object instance, object[] arguments);
 
@@ -479,13 +482,83 @@ namespace Microsoft.Moles.Framework.Moles
                 throw new NotImplementedException(original.DeclaringType.Name + "." + original.Name + " is moled as not implemented");
             }
 
-            if (handler == null)
+            MethodBase own = handler == null ? OwnInstantiation(original, instance) : null;
+            if (handler == null && own == null)
             {
                 return true;
             }
 
-            result = handler(instance, arguments);
+            if (handler != null)
+            {
+                result = handler(instance, arguments);
+            }
+            else
+            {
+                object[] all = new[] { instance }.Concat(arguments).ToArray();
+                result = Invoke(() => OwnCopy(own).Invoke(null, all));
+                Array.Copy(all, 1, arguments, 0, arguments.Length);
+            }
+
+            // Harmony casts the arguments back to the parameters of the patched instantiation.
+            ParameterInfo[] parameters = original.GetParameters();
+            for (int i = 0; i < parameters.Length; i++)
+            {
+                Type type = parameters[i].ParameterType.IsByRef ? parameters[i].ParameterType.GetElementType() : parameters[i].ParameterType;
+                if (arguments[i] != null && !type.IsInstanceOfType(arguments[i]))
+                {
+                    arguments[i] = null;
+                }
+            }
+
             return false;
+        }
+
+        /// <summary>
+        /// The member as the receiver's own instantiation of the generic type declares it, when that
+        /// is not the instantiation the patched body was compiled for; otherwise null.
+        /// </summary>
+        private static MethodBase OwnInstantiation(MethodBase original, object instance)
+        {
+            Type patched = original.DeclaringType;
+            if (instance == null || !patched.IsGenericType)
+            {
+                return null;
+            }
+
+            Type type = instance.GetType();
+            while (type != null && !(type.IsGenericType && type.GetGenericTypeDefinition() == patched.GetGenericTypeDefinition()))
+            {
+                type = type.BaseType;
+            }
+
+            if (type == null || type == patched)
+            {
+                return null;
+            }
+
+            MethodBase own = type.GetMethods(AnyMember).Cast<MethodBase>().Concat(type.GetConstructors(AnyMember)).First(m => m.HasSameMetadataDefinitionAs(original));
+            return original.IsGenericMethod ? ((MethodInfo)own).MakeGenericMethod(original.GetGenericArguments()) : own;
+        }
+
+        /// <summary>A callable copy of the closed method, taking the receiver first.</summary>
+        private static MethodInfo OwnCopy(MethodBase method)
+        {
+            lock (Gate)
+            {
+                MethodInfo copy;
+                if (!OwnCopies.TryGetValue(method, out copy))
+                {
+                    Type definition = typeof(Harmony).Assembly.GetType("MonoMod.Utils.DynamicMethodDefinition");
+                    using (var maker = (IDisposable)Activator.CreateInstance(definition, new object[] { method }))
+                    {
+                        copy = (MethodInfo)definition.GetMethod("Generate", Type.EmptyTypes).Invoke(maker, null);
+                    }
+
+                    OwnCopies[method] = copy;
+                }
+
+                return copy;
+            }
         }
 
         private sealed class Body

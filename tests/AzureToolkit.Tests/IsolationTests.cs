@@ -72,21 +72,28 @@ namespace AzureToolkit.Tests
         [Fact]
         public void AllInstancesMoleOfAGenericTypeKeepsToItsTypeArgument()
         {
-            var sample = new QueueError<SampleMessage> { Id = "s" };
-            var other = new QueueError<OtherMessage> { Id = "o" };
-            MQueueError<SampleMessage>.AllInstances.IdGet = e => "moled " + e.DequeueCount;
+            var sample = new QueueError<SampleMessage>();
+            var other = new QueueError<OtherMessage>();
+            var given = new OtherMessage { Id = "o" };
+            SampleMessage seen = null;
+            MQueueError<SampleMessage>.AllInstances.QueueMessageSetT = (e, m) => seen = m;
             try
             {
-                Assert.Equal("moled 0", sample.Id);
-                Assert.Equal("moled 0", new QueueError<SampleMessage>().Id);
-                Assert.Equal("o", other.Id);
+                var message = new SampleMessage { Id = "s" };
+                sample.QueueMessage = message;
+                Assert.Same(message, seen);
+                Assert.Null(sample.QueueMessage);
+
+                other.QueueMessage = given;
+                Assert.Same(given, other.QueueMessage);
             }
             finally
             {
-                MQueueError<SampleMessage>.AllInstances.IdGet = null;
+                MQueueError<SampleMessage>.AllInstances.QueueMessageSetT = null;
             }
 
-            Assert.Equal("s", sample.Id);
+            sample.QueueMessage = seen;
+            Assert.Same(seen, sample.QueueMessage);
         }
 
         [Fact]
