@@ -36,7 +36,7 @@ namespace Microsoft.Moles.Framework.Moles
         private static readonly Dictionary<string, Body> BodiesByKey = new Dictionary<string, Body>();
         private static readonly Dictionary<MethodBase, Body> BodiesByPatched = new Dictionary<MethodBase, Body>();
         private static readonly Dictionary<Type, string[]> NamesByMoledType = new Dictionary<Type, string[]>();
-        private static readonly Dictionary<MethodBase, MethodInfo> OwnCopies = new Dictionary<MethodBase, MethodInfo>();
+        private static readonly Dictionary<(MethodBase, Type), Handler> OwnCopies = new Dictionary<(MethodBase, Type), Handler>();
 
         private delegate object Handler(object instance, object[] arguments);
 
@@ -304,15 +304,16 @@ namespace Microsoft.Moles.Framework.Moles
                 throw new ArgumentException(string.Format("{0} does not fit {1}.{2}", mole.GetType(), method.DeclaringType, method.Name));
             }
 
+            return receiverFirst ? ReceiverFirst(mole.DynamicInvoke) : (instance, arguments) => Invoke(() => mole.DynamicInvoke(arguments));
+        }
+
+        /// <summary>A handler passing the receiver first, then the arguments, which come back changed.</summary>
+        private static Handler ReceiverFirst(Func<object[], object> call)
+        {
             return (instance, arguments) =>
             {
-                if (!receiverFirst)
-                {
-                    return Invoke(() => mole.DynamicInvoke(arguments));
-                }
-
                 object[] all = new[] { instance }.Concat(arguments).ToArray();
-                object result = Invoke(() => mole.DynamicInvoke(all));
+                object result = Invoke(() => call(all));
                 Array.Copy(all, 1, arguments, 0, arguments.Length);
                 return result;
             };
@@ -482,22 +483,13 @@ namespace Microsoft.Moles.Framework.Moles
                 throw new NotImplementedException(original.DeclaringType.Name + "." + original.Name + " is moled as not implemented");
             }
 
-            MethodBase own = handler == null ? OwnInstantiation(original, instance) : null;
-            if (handler == null && own == null)
+            handler = handler ?? OwnInstantiation(original, instance);
+            if (handler == null)
             {
                 return true;
             }
 
-            if (handler != null)
-            {
-                result = handler(instance, arguments);
-            }
-            else
-            {
-                object[] all = new[] { instance }.Concat(arguments).ToArray();
-                result = Invoke(() => OwnCopy(own).Invoke(null, all));
-                Array.Copy(all, 1, arguments, 0, arguments.Length);
-            }
+            result = handler(instance, arguments);
 
             // Harmony casts the arguments back to the parameters of the patched instantiation.
             ParameterInfo[] parameters = original.GetParameters();
@@ -514,10 +506,10 @@ namespace Microsoft.Moles.Framework.Moles
         }
 
         /// <summary>
-        /// The member as the receiver's own instantiation of the generic type declares it, when that
-        /// is not the instantiation the patched body was compiled for; otherwise null.
+        /// For a receiver of another instantiation of the generic type than the one the patched body
+        /// was compiled for, runs a copy of the member compiled for the receiver's own; otherwise null.
         /// </summary>
-        private static MethodBase OwnInstantiation(MethodBase original, object instance)
+        private static Handler OwnInstantiation(MethodBase original, object instance)
         {
             Type patched = original.DeclaringType;
             if (instance == null || !patched.IsGenericType)
@@ -536,28 +528,30 @@ namespace Microsoft.Moles.Framework.Moles
                 return null;
             }
 
-            MethodBase own = type.GetMethods(AnyMember).Cast<MethodBase>().Concat(type.GetConstructors(AnyMember)).First(m => m.HasSameMetadataDefinitionAs(original));
-            return original.IsGenericMethod ? ((MethodInfo)own).MakeGenericMethod(original.GetGenericArguments()) : own;
-        }
-
-        /// <summary>A callable copy of the closed method, taking the receiver first.</summary>
-        private static MethodInfo OwnCopy(MethodBase method)
-        {
             lock (Gate)
             {
-                MethodInfo copy;
-                if (!OwnCopies.TryGetValue(method, out copy))
+                Handler own;
+                if (!OwnCopies.TryGetValue((original, type), out own))
                 {
+                    MethodBase method = type.GetMethods(AnyMember).Cast<MethodBase>().Concat(type.GetConstructors(AnyMember)).First(m => m.HasSameMetadataDefinitionAs(original));
+                    if (original.IsGenericMethod)
+                    {
+                        method = ((MethodInfo)method).MakeGenericMethod(original.GetGenericArguments());
+                    }
+
+                    // Harmony's bundled DynamicMethodDefinition copies the closed method into a static one taking the receiver first.
                     Type definition = typeof(Harmony).Assembly.GetType("MonoMod.Utils.DynamicMethodDefinition");
+                    MethodInfo copy;
                     using (var maker = (IDisposable)Activator.CreateInstance(definition, new object[] { method }))
                     {
                         copy = (MethodInfo)definition.GetMethod("Generate", Type.EmptyTypes).Invoke(maker, null);
                     }
 
-                    OwnCopies[method] = copy;
+                    own = ReceiverFirst(all => copy.Invoke(null, all));
+                    OwnCopies[(original, type)] = own;
                 }
 
-                return copy;
+                return own;
             }
         }
 
