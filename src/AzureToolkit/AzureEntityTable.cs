@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Data.Services.Client;
 using System.Globalization;
 using System.Linq;
@@ -44,7 +45,14 @@ namespace AzureToolkit
                         T obj = Activator.CreateInstance<T>();
                         foreach (PropertyInfo property in typeof(T).GetProperties().Where(p => p.CanWrite && row.ContainsKey(p.Name)))
                         {
-                            property.SetValue(obj, row[property.Name], null);
+                            object value = row[property.Name];
+                            if (value is string && !property.PropertyType.IsInstanceOfType(value))
+                            {
+                                // A value of a type that has no Edm type was written as its invariant string.
+                                value = TypeDescriptor.GetConverter(property.PropertyType).ConvertFromInvariantString((string)value);
+                            }
+
+                            property.SetValue(obj, value, null);
                         }
 
                         return new KeyValuePair<string, T>(row.RowKey, obj);
@@ -80,6 +88,22 @@ namespace AzureToolkit
                 {
                     context.AttachTo(this.TableName, row);
                     context.UpdateObject(row);
+                }
+            }
+
+            context.SaveChanges();
+        }
+
+        /// <summary>Deletes each object's rows.</summary>
+        public override void Delete(IEnumerable<T> objs)
+        {
+            TableServiceContext context = this.CreateContext();
+            foreach (T obj in objs)
+            {
+                foreach (GenericEntity row in this.BuildObjectRows(obj))
+                {
+                    context.AttachTo(this.TableName, row);
+                    context.DeleteObject(row);
                 }
             }
 

@@ -75,7 +75,7 @@ namespace AzureToolkit
 
         public IEnumerable<T> GetAll()
         {
-            return this.container.ListBlobs().Select(item => this.Get(Uri.UnescapeDataString(item.Uri.Segments.Last()))).ToList();
+            return this.container.ListBlobs().Select(item => this.Get(Uri.UnescapeDataString(item.Uri.AbsolutePath.Substring(this.container.Uri.AbsolutePath.Length + 1)))).ToList();
         }
 
         public Uri GetUri(string objId)

@@ -52,6 +52,11 @@ namespace Microsoft.WindowsAzure.StorageClient
             this.container = container;
         }
 
+        public Uri Uri
+        {
+            get { return this.container.Uri; }
+        }
+
         public void CreateIfNotExist()
         {
             this.container.CreateIfNotExists();

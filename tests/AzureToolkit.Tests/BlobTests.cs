@@ -25,12 +25,12 @@ namespace AzureToolkit.Tests
             container.EnsureExist();
 
             container.Save("a", new Document { Title = "first", Pages = 3 });
-            container.Save("b", new Document { Title = "second", Pages = 5 });
+            container.Save("dir/b", new Document { Title = "second", Pages = 5 });
             container.Save("a", new Document { Title = "first, again", Pages = 4 });
 
             Assert.Equal(4, container.Get("a").Pages);
             Assert.Equal(new[] { "first, again", "second" }, container.GetAll().Select(d => d.Title).OrderBy(t => t));
-            Assert.EndsWith("/" + name + "/b", container.GetUri("b").AbsoluteUri);
+            Assert.EndsWith("/" + name + "/dir/b", container.GetUri("dir/b").AbsoluteUri);
 
             container.Delete("a");
             Assert.Null(container.Get("a"));
@@ -45,14 +45,14 @@ namespace AzureToolkit.Tests
             IAzureBlobContainer<byte[]> files = stub;
             files.EnsureExist();
 
-            files.Save("note.txt", new byte[] { 104, 105 });
+            files.Save("notes/note.txt", new byte[] { 104, 105 });
 
-            Assert.Equal(new byte[] { 104, 105 }, files.Get("note.txt"));
-            Assert.Single(files.GetAll());
-            var blob = new BlobContainerClient("UseDevelopmentStorage=true", name).GetBlobClient("note.txt");
+            Assert.Equal(new byte[] { 104, 105 }, files.Get("notes/note.txt"));
+            Assert.Equal(new byte[] { 104, 105 }, Assert.Single(files.GetAll()));
+            var blob = new BlobContainerClient("UseDevelopmentStorage=true", name).GetBlobClient("notes/note.txt");
             Assert.Equal("text/plain", blob.GetProperties().Value.ContentType);
-            Assert.Equal(blob.Uri, files.GetUri("note.txt"));
-            files.Delete("note.txt");
+            Assert.Equal(blob.Uri, files.GetUri("notes/note.txt"));
+            files.Delete("notes/note.txt");
             Assert.Empty(files.GetAll());
             files.DeleteContainer();
         }

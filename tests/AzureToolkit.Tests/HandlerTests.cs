@@ -57,29 +57,42 @@ namespace AzureToolkit.Tests
         }
 
         [Fact]
-        public void ACycleWithoutMessagesSleepsTheInterval()
+        public void ACycleWithoutMessagesOrThatFailsSleepsTheInterval()
         {
             var handler = new ThrottledHandler(new SIAzureQueue<SampleMessage>());
             var slept = new List<TimeSpan>();
             handler.SleepTimeSpan = interval =>
             {
                 slept.Add(interval);
-                throw new OperationCanceledException("stops the handler");
+                if (slept.Count == 2)
+                {
+                    throw new OperationCanceledException("stops the handler");
+                }
             };
             var mole = new MGenericQueueHandler<SampleMessage>(handler);
             mole.IntervalGet = () => TimeSpan.FromSeconds(7);
             int cycles = 0;
+            Func<bool> cycle = () =>
+            {
+                cycles++;
+                if (cycles == 2)
+                {
+                    throw new InvalidOperationException("the queue cannot be reached");
+                }
+
+                return cycles == 1;
+            };
             try
             {
-                Assert.Throws<OperationCanceledException>(() => handler.Throttle(() => cycles++ == 0));
+                Assert.Throws<OperationCanceledException>(() => handler.Throttle(cycle));
             }
             finally
             {
                 mole.IntervalGet = null;
             }
 
-            Assert.Equal(2, cycles);
-            Assert.Equal(new[] { TimeSpan.FromSeconds(7) }, slept);
+            Assert.Equal(3, cycles);
+            Assert.Equal(new[] { TimeSpan.FromSeconds(7), TimeSpan.FromSeconds(7) }, slept);
         }
 
         [Fact]
@@ -114,11 +127,24 @@ namespace AzureToolkit.Tests
             engine.SendTaskRunCommand("no such task");
             engine.SendTaskRunCommand("report", new Dictionary<string, object> { { "day", "monday" }, { "count", 3 } });
             engine.SendTaskRunCommand("report");
-            engine.Run();
-
+            var mole = new MTaskEngine(engine);
+            mole.Cycle = () =>
+            {
+                mole.Cycle = null;
+                throw new InvalidOperationException("the queue cannot be reached");
+            };
             IDictionary<string, object> first, second;
-            Assert.True(ran.TryTake(out first, Wait));
-            Assert.True(ran.TryTake(out second, Wait));
+            try
+            {
+                engine.Run();
+                Assert.True(ran.TryTake(out first, Wait));
+                Assert.True(ran.TryTake(out second, Wait));
+            }
+            finally
+            {
+                mole.Cycle = null;
+            }
+
             Assert.Equal("monday", first["day"]);
             Assert.Equal(3, Convert.ToInt32(first["count"]));
             Assert.Empty(second);

@@ -32,6 +32,8 @@ namespace AzureToolkit.Tests
         public byte[] Photo { get; set; }
 
         public string Nickname { get; set; }
+
+        public DayOfWeek Shift { get; set; }
     }
 
     public class TableTests
@@ -65,7 +67,7 @@ namespace AzureToolkit.Tests
             {
                 Team = "blue", Id = "7", Mail = "ann@example.org", Age = 31, Steps = 5000000000L, Height = 1.68,
                 Active = true, Born = new DateTime(1990, 2, 3, 4, 5, 6, DateTimeKind.Utc), Badge = Guid.NewGuid(),
-                Photo = new byte[] { 1, 2, 255 }, Nickname = null,
+                Photo = new byte[] { 1, 2, 255 }, Nickname = null, Shift = DayOfWeek.Friday,
             };
 
             table.Add(ann);
@@ -82,6 +84,7 @@ namespace AzureToolkit.Tests
             Assert.Equal(ann.Badge, read.Badge);
             Assert.Equal(ann.Photo, read.Photo);
             Assert.Null(read.Nickname);
+            Assert.Equal(DayOfWeek.Friday, read.Shift);
             Assert.Equal(2, table.GetAll().Count);
             Assert.Equal("bob", table.GetAll(p => p.Team == "red").Single().Nickname);
 
@@ -91,6 +94,10 @@ namespace AzureToolkit.Tests
             ann.Age = 32;
             table.AddOrUpdate(ann);
             Assert.Equal(32, table.Get(p => p.Id == "7").Age);
+
+            table.Delete(ann);
+            Assert.Null(table.Get(p => p.Id == "7"));
+            Assert.Equal(new[] { "id-8", "mail-bob@example.org" }, new TableClient("UseDevelopmentStorage=true", name).Query<TableEntity>().Select(e => e.RowKey).OrderBy(k => k, StringComparer.Ordinal));
         }
 
         [Fact]

@@ -55,12 +55,26 @@ namespace AzureToolkit.Handlers
             });
         }
 
-        /// <summary>Runs the action again and again, sleeping <see cref="Interval"/> when it found no work.</summary>
+        /// <summary>
+        /// Runs the action again and again, sleeping <see cref="Interval"/> when it found no work or
+        /// failed; a failure is traced.
+        /// </summary>
         protected virtual void RunWithThrottling(Func<bool> action)
         {
             while (true)
             {
-                if (!action())
+                bool found;
+                try
+                {
+                    found = action();
+                }
+                catch (Exception ex)
+                {
+                    ex.TraceInformation();
+                    found = false;
+                }
+
+                if (!found)
                 {
                     this.Sleep(this.Interval);
                 }

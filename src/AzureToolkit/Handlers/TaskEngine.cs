@@ -36,14 +36,22 @@ namespace AzureToolkit.Handlers
             this.queue.AddMessage(new TaskCommand { TaskName = taskName, Parameters = parameters });
         }
 
-        /// <summary>Starts running the commands in the background.</summary>
+        /// <summary>Starts running the commands in the background; a failed cycle is traced and tried again a second later.</summary>
         public void Run()
         {
             Task.Factory.StartNew(() =>
             {
                 while (true)
                 {
-                    this.Cycle();
+                    try
+                    {
+                        this.Cycle();
+                    }
+                    catch (Exception ex)
+                    {
+                        ex.TraceInformation();
+                        Thread.Sleep(TimeSpan.FromSeconds(1));
+                    }
                 }
             }, TaskCreationOptions.LongRunning);
         }
