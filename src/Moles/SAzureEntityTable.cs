@@ -98,8 +98,7 @@ namespace AzureToolkit.Moles {
             }
             // With no delegate and CallBase false, the outcome is left to the behaviour, which is
             // keyed by the member name given here.
-            IBehavior behavior = ((IBehaved)(this)).InstanceBehavior;
-            behavior.VoidResult<SAzureEntityTable<T>>(this, "Add");
+            this.InstanceBehavior.VoidResult<SAzureEntityTable<T>>(this, "Add");
         }
         
         /// <summary>
@@ -115,8 +114,7 @@ namespace AzureToolkit.Moles {
                 base.AddOrUpdate(objs);
                 return;
             }
-            IBehavior behavior = ((IBehaved)(this)).InstanceBehavior;
-            behavior.VoidResult<SAzureEntityTable<T>>(this, "AddOrUpdate");
+            this.InstanceBehavior.VoidResult<SAzureEntityTable<T>>(this, "AddOrUpdate");
         }
         
         /// <summary>
@@ -132,8 +130,7 @@ namespace AzureToolkit.Moles {
                 base.Delete(objs);
                 return;
             }
-            IBehavior behavior = ((IBehaved)(this)).InstanceBehavior;
-            behavior.VoidResult<SAzureEntityTable<T>>(this, "Delete");
+            this.InstanceBehavior.VoidResult<SAzureEntityTable<T>>(this, "Delete");
         }
         
         /// <summary>
@@ -149,10 +146,9 @@ namespace AzureToolkit.Moles {
             if (this.__callBase) {
                 return base.GetAll(predicate);
             }
-            IBehavior behavior = ((IBehaved)(this)).InstanceBehavior;
             // The returned collection comes from the behaviour, so what an unconfigured GetAll
             // returns depends on which behaviour is current.
-            return behavior.Result<SAzureEntityTable<T>, global::System.Collections.Generic.ICollection<T>>(this, "GetAll");
+            return this.InstanceBehavior.Result<SAzureEntityTable<T>, global::System.Collections.Generic.ICollection<T>>(this, "GetAll");
         }
         
         /// <summary>
@@ -166,10 +162,9 @@ namespace AzureToolkit.Moles {
             if (this.__callBase) {
                 return base.Get(predicate);
             }
-            IBehavior behavior = ((IBehaved)(this)).InstanceBehavior;
             // For a reference T the behaviour chooses the value; for a value type T it must still
             // produce a T.
-            return behavior.Result<SAzureEntityTable<T>, T>(this, "Get");
+            return this.InstanceBehavior.Result<SAzureEntityTable<T>, T>(this, "Get");
         }
         
         /// <summary>
@@ -184,9 +179,8 @@ namespace AzureToolkit.Moles {
                 if (this.__callBase) {
                     return base.Query;
                 }
-                IBehavior behavior = ((IBehaved)(this)).InstanceBehavior;
                 // Properties are keyed by their accessor name "get_Query", not by "Query".
-                return behavior.Result<SAzureEntityTable<T>, global::System.Linq.IQueryable<T>>(this, "get_Query");
+                return this.InstanceBehavior.Result<SAzureEntityTable<T>, global::System.Linq.IQueryable<T>>(this, "get_Query");
             }
         }
         

@@ -96,8 +96,7 @@ namespace AzureToolkit.Moles {
             }
             // Reached only with no delegate and CallBase false; the member name string is what the
             // behaviour sees.
-            IBehavior behavior = ((IBehaved)(this)).InstanceBehavior;
-            behavior.VoidResult<SAzureTable<T>>(this, "Add");
+            this.InstanceBehavior.VoidResult<SAzureTable<T>>(this, "Add");
         }
         
         /// <summary>
@@ -113,8 +112,7 @@ namespace AzureToolkit.Moles {
                 base.AddOrUpdate(objs);
                 return;
             }
-            IBehavior behavior = ((IBehaved)(this)).InstanceBehavior;
-            behavior.VoidResult<SAzureTable<T>>(this, "AddOrUpdate");
+            this.InstanceBehavior.VoidResult<SAzureTable<T>>(this, "AddOrUpdate");
         }
         
         /// <summary>
@@ -130,8 +128,7 @@ namespace AzureToolkit.Moles {
                 base.Delete(objs);
                 return;
             }
-            IBehavior behavior = ((IBehaved)(this)).InstanceBehavior;
-            behavior.VoidResult<SAzureTable<T>>(this, "Delete");
+            this.InstanceBehavior.VoidResult<SAzureTable<T>>(this, "Delete");
         }
         
         /// <summary>
@@ -146,10 +143,9 @@ namespace AzureToolkit.Moles {
             if (this.__callBase) {
                 return base.GetAll(predicate);
             }
-            IBehavior behavior = ((IBehaved)(this)).InstanceBehavior;
             // An unconfigured GetAll returns whatever the current behaviour supplies for
             // ICollection<T>.
-            return behavior.Result<SAzureTable<T>, global::System.Collections.Generic.ICollection<T>>(this, "GetAll");
+            return this.InstanceBehavior.Result<SAzureTable<T>, global::System.Collections.Generic.ICollection<T>>(this, "GetAll");
         }
         
         /// <summary>
@@ -163,9 +159,8 @@ namespace AzureToolkit.Moles {
             if (this.__callBase) {
                 return base.Get(predicate);
             }
-            IBehavior behavior = ((IBehaved)(this)).InstanceBehavior;
             // The value returned for T is chosen by the behaviour.
-            return behavior.Result<SAzureTable<T>, T>(this, "Get");
+            return this.InstanceBehavior.Result<SAzureTable<T>, T>(this, "Get");
         }
         
         /// <summary>
@@ -180,10 +175,9 @@ namespace AzureToolkit.Moles {
                 if (this.__callBase) {
                     return base.Query;
                 }
-                IBehavior behavior = ((IBehaved)(this)).InstanceBehavior;
                 // The key for the property getter is "get_Query", which must match what behaviours
                 // expect.
-                return behavior.Result<SAzureTable<T>, global::System.Linq.IQueryable<T>>(this, "get_Query");
+                return this.InstanceBehavior.Result<SAzureTable<T>, global::System.Linq.IQueryable<T>>(this, "get_Query");
             }
         }
         

@@ -84,8 +84,7 @@ namespace AzureToolkit.Moles {
                 base.Add(objs);
                 return;
             }
-            IBehavior behavior = ((IBehaved)(this)).InstanceBehavior;
-            behavior.VoidResult<SAzureTableBase<T>>(this, "Add");
+            this.InstanceBehavior.VoidResult<SAzureTableBase<T>>(this, "Add");
         }
         
         /// <summary>
@@ -102,8 +101,7 @@ namespace AzureToolkit.Moles {
                 base.AddOrUpdate(objs);
                 return;
             }
-            IBehavior behavior = ((IBehaved)(this)).InstanceBehavior;
-            behavior.VoidResult<SAzureTableBase<T>>(this, "AddOrUpdate");
+            this.InstanceBehavior.VoidResult<SAzureTableBase<T>>(this, "AddOrUpdate");
         }
         
         /// <summary>
@@ -121,8 +119,7 @@ namespace AzureToolkit.Moles {
                 return;
             }
             // Without a delegate or CallBase, the behaviour decides by the name "Delete".
-            IBehavior behavior = ((IBehaved)(this)).InstanceBehavior;
-            behavior.VoidResult<SAzureTableBase<T>>(this, "Delete");
+            this.InstanceBehavior.VoidResult<SAzureTableBase<T>>(this, "Delete");
         }
         
         /// <summary>
@@ -136,9 +133,8 @@ namespace AzureToolkit.Moles {
             if (this.__callBase) {
                 return base.GetAll(predicate);
             }
-            IBehavior behavior = ((IBehaved)(this)).InstanceBehavior;
             // The collection returned here is produced by the behaviour.
-            return behavior.Result<SAzureTableBase<T>, global::System.Collections.Generic.ICollection<T>>(this, "GetAll");
+            return this.InstanceBehavior.Result<SAzureTableBase<T>, global::System.Collections.Generic.ICollection<T>>(this, "GetAll");
         }
         
         /// <summary>
@@ -152,10 +148,9 @@ namespace AzureToolkit.Moles {
             if (this.__callBase) {
                 return base.Get(predicate);
             }
-            IBehavior behavior = ((IBehaved)(this)).InstanceBehavior;
             // The returned T is supplied by the behaviour when neither a delegate nor CallBase
             // applies.
-            return behavior.Result<SAzureTableBase<T>, T>(this, "Get");
+            return this.InstanceBehavior.Result<SAzureTableBase<T>, T>(this, "Get");
         }
         
         /// <summary>
@@ -170,9 +165,8 @@ namespace AzureToolkit.Moles {
                 if (this.__callBase) {
                     return base.Query;
                 }
-                IBehavior behavior = ((IBehaved)(this)).InstanceBehavior;
                 // Keyed by the accessor name "get_Query".
-                return behavior.Result<SAzureTableBase<T>, global::System.Linq.IQueryable<T>>(this, "get_Query");
+                return this.InstanceBehavior.Result<SAzureTableBase<T>, global::System.Linq.IQueryable<T>>(this, "get_Query");
             }
         }
         

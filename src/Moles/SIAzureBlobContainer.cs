@@ -42,10 +42,9 @@ public class SIAzureBlobContainer<T> : Microsoft.Moles.Framework.Stubs.StubBase,
             return;
         }
 
-        Microsoft.Moles.Framework.Behaviors.IBehavior behavior = ((Microsoft.Moles.Framework.Behaviors.IBehaved)this).InstanceBehavior;
         // The string names the interface member, with !0 standing for the type parameter, so a
         // behavior can tell which call it was asked to handle.
-        behavior.VoidResult<SIAzureBlobContainer<T>>(this, "AzureToolkit.IAzureBlobContainer`1<!0>.Delete");
+        this.InstanceBehavior.VoidResult<SIAzureBlobContainer<T>>(this, "AzureToolkit.IAzureBlobContainer`1<!0>.Delete");
     }
 
     ///<summary>
@@ -70,8 +69,7 @@ public class SIAzureBlobContainer<T> : Microsoft.Moles.Framework.Stubs.StubBase,
             return;
         }
 
-        Microsoft.Moles.Framework.Behaviors.IBehavior behavior = ((Microsoft.Moles.Framework.Behaviors.IBehaved)this).InstanceBehavior;
-        behavior.VoidResult<SIAzureBlobContainer<T>>(this, "AzureToolkit.IAzureBlobContainer`1<!0>.DeleteContainer");
+        this.InstanceBehavior.VoidResult<SIAzureBlobContainer<T>>(this, "AzureToolkit.IAzureBlobContainer`1<!0>.DeleteContainer");
     }
 
     ///<summary>
@@ -96,8 +94,7 @@ public class SIAzureBlobContainer<T> : Microsoft.Moles.Framework.Stubs.StubBase,
             return;
         }
 
-        Microsoft.Moles.Framework.Behaviors.IBehavior behavior = ((Microsoft.Moles.Framework.Behaviors.IBehaved)this).InstanceBehavior;
-        behavior.VoidResult<SIAzureBlobContainer<T>>(this, "AzureToolkit.IAzureBlobContainer`1<!0>.EnsureExist");
+        this.InstanceBehavior.VoidResult<SIAzureBlobContainer<T>>(this, "AzureToolkit.IAzureBlobContainer`1<!0>.EnsureExist");
     }
 
     ///<summary>
@@ -121,10 +118,9 @@ public class SIAzureBlobContainer<T> : Microsoft.Moles.Framework.Stubs.StubBase,
             return del(objId);
         }
 
-        Microsoft.Moles.Framework.Behaviors.IBehavior behavior = ((Microsoft.Moles.Framework.Behaviors.IBehaved)this).InstanceBehavior;
         // The behavior is asked for a T value, so a default-value behavior returns null for
         // reference types.
-        return behavior.Result<SIAzureBlobContainer<T>, T>(this, "AzureToolkit.IAzureBlobContainer`1<!0>.Get");
+        return this.InstanceBehavior.Result<SIAzureBlobContainer<T>, T>(this, "AzureToolkit.IAzureBlobContainer`1<!0>.Get");
     }
 
     ///<summary>
@@ -146,10 +142,9 @@ public class SIAzureBlobContainer<T> : Microsoft.Moles.Framework.Stubs.StubBase,
             return del();
         }
 
-        Microsoft.Moles.Framework.Behaviors.IBehavior behavior = ((Microsoft.Moles.Framework.Behaviors.IBehaved)this).InstanceBehavior;
         // A default-value behavior may hand back null here, not an empty sequence, so callers that
         // enumerate would throw.
-        return behavior.Result<SIAzureBlobContainer<T>, System.Collections.Generic.IEnumerable<T>>(this, "AzureToolkit.IAzureBlobContainer`1<!0>.GetAll");
+        return this.InstanceBehavior.Result<SIAzureBlobContainer<T>, System.Collections.Generic.IEnumerable<T>>(this, "AzureToolkit.IAzureBlobContainer`1<!0>.GetAll");
     }
 
     ///<summary>
@@ -171,9 +166,8 @@ public class SIAzureBlobContainer<T> : Microsoft.Moles.Framework.Stubs.StubBase,
             return del(objId);
         }
 
-        Microsoft.Moles.Framework.Behaviors.IBehavior behavior = ((Microsoft.Moles.Framework.Behaviors.IBehaved)this).InstanceBehavior;
         // Without a delegate the returned Uri comes entirely from the behavior, so it may be null.
-        return behavior.Result<SIAzureBlobContainer<T>, System.Uri>(this, "AzureToolkit.IAzureBlobContainer`1<!0>.GetUri");
+        return this.InstanceBehavior.Result<SIAzureBlobContainer<T>, System.Uri>(this, "AzureToolkit.IAzureBlobContainer`1<!0>.GetUri");
     }
 
     ///<summary>
@@ -198,8 +192,7 @@ public class SIAzureBlobContainer<T> : Microsoft.Moles.Framework.Stubs.StubBase,
             return;
         }
 
-        Microsoft.Moles.Framework.Behaviors.IBehavior behavior = ((Microsoft.Moles.Framework.Behaviors.IBehaved)this).InstanceBehavior;
-        behavior.VoidResult<SIAzureBlobContainer<T>>(this, "AzureToolkit.IAzureBlobContainer`1<!0>.Save");
+        this.InstanceBehavior.VoidResult<SIAzureBlobContainer<T>>(this, "AzureToolkit.IAzureBlobContainer`1<!0>.Save");
     }
 
     ///<summary>
@@ -224,8 +217,7 @@ public class SIAzureBlobContainer<T> : Microsoft.Moles.Framework.Stubs.StubBase,
             return;
         }
 
-        Microsoft.Moles.Framework.Behaviors.IBehavior behavior = ((Microsoft.Moles.Framework.Behaviors.IBehaved)this).InstanceBehavior;
-        behavior.VoidResult<SIAzureBlobContainer<T>>(this, "AzureToolkit.IAzureBlobContainer`1<!0>.SaveAsync");
+        this.InstanceBehavior.VoidResult<SIAzureBlobContainer<T>>(this, "AzureToolkit.IAzureBlobContainer`1<!0>.SaveAsync");
     }
 
     ///<summary>

@@ -42,8 +42,7 @@ public class SIAzureQueue<T> : Microsoft.Moles.Framework.Stubs.StubBase, IAzureQ
             return;
         }
 
-        Microsoft.Moles.Framework.Behaviors.IBehavior behavior = ((Microsoft.Moles.Framework.Behaviors.IBehaved)this).InstanceBehavior;
-        behavior.VoidResult<SIAzureQueue<T>>(this, "AzureToolkit.IAzureQueue`1<!0>.AddMessage");
+        this.InstanceBehavior.VoidResult<SIAzureQueue<T>>(this, "AzureToolkit.IAzureQueue`1<!0>.AddMessage");
     }
 
     ///<summary>
@@ -68,8 +67,7 @@ public class SIAzureQueue<T> : Microsoft.Moles.Framework.Stubs.StubBase, IAzureQ
             return;
         }
 
-        Microsoft.Moles.Framework.Behaviors.IBehavior behavior = ((Microsoft.Moles.Framework.Behaviors.IBehaved)this).InstanceBehavior;
-        behavior.VoidResult<SIAzureQueue<T>>(this, "AzureToolkit.IAzureQueue`1<!0>.AddMessageAsync");
+        this.InstanceBehavior.VoidResult<SIAzureQueue<T>>(this, "AzureToolkit.IAzureQueue`1<!0>.AddMessageAsync");
     }
 
     ///<summary>
@@ -94,8 +92,7 @@ public class SIAzureQueue<T> : Microsoft.Moles.Framework.Stubs.StubBase, IAzureQ
             return;
         }
 
-        Microsoft.Moles.Framework.Behaviors.IBehavior behavior = ((Microsoft.Moles.Framework.Behaviors.IBehaved)this).InstanceBehavior;
-        behavior.VoidResult<SIAzureQueue<T>>(this, "AzureToolkit.IAzureQueue`1<!0>.Clear");
+        this.InstanceBehavior.VoidResult<SIAzureQueue<T>>(this, "AzureToolkit.IAzureQueue`1<!0>.Clear");
     }
 
     ///<summary>
@@ -120,8 +117,7 @@ public class SIAzureQueue<T> : Microsoft.Moles.Framework.Stubs.StubBase, IAzureQ
             return;
         }
 
-        Microsoft.Moles.Framework.Behaviors.IBehavior behavior = ((Microsoft.Moles.Framework.Behaviors.IBehaved)this).InstanceBehavior;
-        behavior.VoidResult<SIAzureQueue<T>>(this, "AzureToolkit.IAzureQueue`1<!0>.DeleteMessage");
+        this.InstanceBehavior.VoidResult<SIAzureQueue<T>>(this, "AzureToolkit.IAzureQueue`1<!0>.DeleteMessage");
     }
 
     ///<summary>
@@ -146,8 +142,7 @@ public class SIAzureQueue<T> : Microsoft.Moles.Framework.Stubs.StubBase, IAzureQ
             return;
         }
 
-        Microsoft.Moles.Framework.Behaviors.IBehavior behavior = ((Microsoft.Moles.Framework.Behaviors.IBehaved)this).InstanceBehavior;
-        behavior.VoidResult<SIAzureQueue<T>>(this, "AzureToolkit.IAzureQueue`1<!0>.DeleteMessageAsync");
+        this.InstanceBehavior.VoidResult<SIAzureQueue<T>>(this, "AzureToolkit.IAzureQueue`1<!0>.DeleteMessageAsync");
     }
 
     ///<summary>
@@ -170,8 +165,7 @@ public class SIAzureQueue<T> : Microsoft.Moles.Framework.Stubs.StubBase, IAzureQ
             return;
         }
 
-        Microsoft.Moles.Framework.Behaviors.IBehavior behavior = ((Microsoft.Moles.Framework.Behaviors.IBehaved)this).InstanceBehavior;
-        behavior.VoidResult<SIAzureQueue<T>>(this, "AzureToolkit.IAzureQueue`1<!0>.EnsureExist");
+        this.InstanceBehavior.VoidResult<SIAzureQueue<T>>(this, "AzureToolkit.IAzureQueue`1<!0>.EnsureExist");
     }
 
     ///<summary>
@@ -196,8 +190,7 @@ public class SIAzureQueue<T> : Microsoft.Moles.Framework.Stubs.StubBase, IAzureQ
             return;
         }
 
-        Microsoft.Moles.Framework.Behaviors.IBehavior behavior = ((Microsoft.Moles.Framework.Behaviors.IBehaved)this).InstanceBehavior;
-        behavior.VoidResult<SIAzureQueue<T>>(this, "AzureToolkit.IAzureQueue`1<!0>.ErrorOutMessage");
+        this.InstanceBehavior.VoidResult<SIAzureQueue<T>>(this, "AzureToolkit.IAzureQueue`1<!0>.ErrorOutMessage");
     }
 
     ///<summary>
@@ -221,10 +214,9 @@ public class SIAzureQueue<T> : Microsoft.Moles.Framework.Stubs.StubBase, IAzureQ
             return del();
         }
 
-        Microsoft.Moles.Framework.Behaviors.IBehavior behavior = ((Microsoft.Moles.Framework.Behaviors.IBehaved)this).InstanceBehavior;
         // A default-value behavior yields null here, which matches an empty queue only if the
         // caller treats null that way.
-        return behavior.Result<SIAzureQueue<T>, T>(this, "AzureToolkit.IAzureQueue`1<!0>.GetMessage");
+        return this.InstanceBehavior.Result<SIAzureQueue<T>, T>(this, "AzureToolkit.IAzureQueue`1<!0>.GetMessage");
     }
 
     ///<summary>
@@ -248,8 +240,7 @@ public class SIAzureQueue<T> : Microsoft.Moles.Framework.Stubs.StubBase, IAzureQ
             return del(maxMessagesToReturn);
         }
 
-        Microsoft.Moles.Framework.Behaviors.IBehavior behavior = ((Microsoft.Moles.Framework.Behaviors.IBehaved)this).InstanceBehavior;
-        return behavior.Result<SIAzureQueue<T>, System.Collections.Generic.IEnumerable<T>>(this, "AzureToolkit.IAzureQueue`1<!0>.GetMessages");
+        return this.InstanceBehavior.Result<SIAzureQueue<T>, System.Collections.Generic.IEnumerable<T>>(this, "AzureToolkit.IAzureQueue`1<!0>.GetMessages");
     }
 
     ///<summary>
@@ -273,9 +264,8 @@ public class SIAzureQueue<T> : Microsoft.Moles.Framework.Stubs.StubBase, IAzureQ
             return del();
         }
 
-        Microsoft.Moles.Framework.Behaviors.IBehavior behavior = ((Microsoft.Moles.Framework.Behaviors.IBehaved)this).InstanceBehavior;
         // A default-value behavior gives 0 here.
-        return behavior.Result<SIAzureQueue<T>, int>(this, "AzureToolkit.IAzureQueue`1<!0>.RetreiveApproximateMessageCount");
+        return this.InstanceBehavior.Result<SIAzureQueue<T>, int>(this, "AzureToolkit.IAzureQueue`1<!0>.RetreiveApproximateMessageCount");
     }
 
     ///<summary>

@@ -46,8 +46,7 @@ public class SIAzureStorageFactory : Microsoft.Moles.Framework.Stubs.StubBase, I
                 return del();
             }
 
-            Microsoft.Moles.Framework.Behaviors.IBehavior behavior = ((Microsoft.Moles.Framework.Behaviors.IBehaved)this).InstanceBehavior;
-            return behavior.Result<SIAzureStorageFactory, Microsoft.WindowsAzure.CloudStorageAccount>(this, "AzureToolkit.IAzureStorageFactory.get_Account");
+            return this.InstanceBehavior.Result<SIAzureStorageFactory, Microsoft.WindowsAzure.CloudStorageAccount>(this, "AzureToolkit.IAzureStorageFactory.get_Account");
         }
         [DebuggerHidden]
         set
@@ -62,8 +61,7 @@ public class SIAzureStorageFactory : Microsoft.Moles.Framework.Stubs.StubBase, I
                 return;
             }
 
-            Microsoft.Moles.Framework.Behaviors.IBehavior behavior = ((Microsoft.Moles.Framework.Behaviors.IBehaved)this).InstanceBehavior;
-            behavior.VoidResult<SIAzureStorageFactory>(this, "AzureToolkit.IAzureStorageFactory.set_Account");
+            this.InstanceBehavior.VoidResult<SIAzureStorageFactory>(this, "AzureToolkit.IAzureStorageFactory.set_Account");
         }
     }
 
@@ -84,12 +82,11 @@ public class SIAzureStorageFactory : Microsoft.Moles.Framework.Stubs.StubBase, I
     ///</summary>
     public void AttachBackingFieldToAccount()
     {
-        Microsoft.Moles.Framework.Behaviors.IBehavior behavior = ((Microsoft.Moles.Framework.Behaviors.IBehaved)this).InstanceBehavior;
         Microsoft.WindowsAzure.CloudStorageAccount backingField;
 
         // Attaches only when neither delegate is set and the behavior supplies a starting value; a
         // test that sets either delegate keeps full control.
-        if (((AccountSetCloudStorageAccount == null) && (AccountGet == null)) && behavior.TryGetValue(this, out backingField))
+        if (((AccountSetCloudStorageAccount == null) && (AccountGet == null)) && this.InstanceBehavior.TryGetValue(this, out backingField))
         {
             // One holder serves both getter and setter, so a value set through the property is
             // what the next get returns.
@@ -117,8 +114,7 @@ public class SIAzureStorageFactory : Microsoft.Moles.Framework.Stubs.StubBase, I
             return del();
         }
 
-        Microsoft.Moles.Framework.Behaviors.IBehavior behavior = ((Microsoft.Moles.Framework.Behaviors.IBehaved)this).InstanceBehavior;
-        return behavior.Result<SIAzureStorageFactory, AzureToolkit.IAzureBlobContainer<T>>(this, "AzureToolkit.IAzureStorageFactory.GetEntitiesContainer");
+        return this.InstanceBehavior.Result<SIAzureStorageFactory, AzureToolkit.IAzureBlobContainer<T>>(this, "AzureToolkit.IAzureStorageFactory.GetEntitiesContainer");
     }
 
     ///<summary>
@@ -147,10 +143,9 @@ public class SIAzureStorageFactory : Microsoft.Moles.Framework.Stubs.StubBase, I
             return del(containerName);
         }
 
-        Microsoft.Moles.Framework.Behaviors.IBehavior behavior = ((Microsoft.Moles.Framework.Behaviors.IBehaved)this).InstanceBehavior;
         // Both GetEntitiesContainer overloads report the same name to the behavior, so the
         // behavior cannot tell them apart.
-        return behavior.Result<SIAzureStorageFactory, AzureToolkit.IAzureBlobContainer<T>>(this, "AzureToolkit.IAzureStorageFactory.GetEntitiesContainer");
+        return this.InstanceBehavior.Result<SIAzureStorageFactory, AzureToolkit.IAzureBlobContainer<T>>(this, "AzureToolkit.IAzureStorageFactory.GetEntitiesContainer");
     }
 
     ///<summary>
@@ -176,8 +171,7 @@ public class SIAzureStorageFactory : Microsoft.Moles.Framework.Stubs.StubBase, I
             return del(containerName, containerType);
         }
 
-        Microsoft.Moles.Framework.Behaviors.IBehavior behavior = ((Microsoft.Moles.Framework.Behaviors.IBehaved)this).InstanceBehavior;
-        return behavior.Result<SIAzureStorageFactory, AzureToolkit.IAzureBlobContainer<byte[]>>(this, "AzureToolkit.IAzureStorageFactory.GetFileContainer");
+        return this.InstanceBehavior.Result<SIAzureStorageFactory, AzureToolkit.IAzureBlobContainer<byte[]>>(this, "AzureToolkit.IAzureStorageFactory.GetFileContainer");
     }
 
     ///<summary>
@@ -198,9 +192,8 @@ public class SIAzureStorageFactory : Microsoft.Moles.Framework.Stubs.StubBase, I
             return del(containerName, containerType, blobContainerPermissions);
         }
 
-        Microsoft.Moles.Framework.Behaviors.IBehavior behavior = ((Microsoft.Moles.Framework.Behaviors.IBehaved)this).InstanceBehavior;
         // Both GetFileContainer overloads report the same name to the behavior.
-        return behavior.Result<SIAzureStorageFactory, AzureToolkit.IAzureBlobContainer<byte[]>>(this, "AzureToolkit.IAzureStorageFactory.GetFileContainer");
+        return this.InstanceBehavior.Result<SIAzureStorageFactory, AzureToolkit.IAzureBlobContainer<byte[]>>(this, "AzureToolkit.IAzureStorageFactory.GetFileContainer");
     }
 
     ///<summary>
@@ -224,8 +217,7 @@ public class SIAzureStorageFactory : Microsoft.Moles.Framework.Stubs.StubBase, I
             return del();
         }
 
-        Microsoft.Moles.Framework.Behaviors.IBehavior behavior = ((Microsoft.Moles.Framework.Behaviors.IBehaved)this).InstanceBehavior;
-        return behavior.Result<SIAzureStorageFactory, AzureToolkit.IAzureQueue<T>>(this, "AzureToolkit.IAzureStorageFactory.GetQueue");
+        return this.InstanceBehavior.Result<SIAzureStorageFactory, AzureToolkit.IAzureQueue<T>>(this, "AzureToolkit.IAzureStorageFactory.GetQueue");
     }
 
     ///<summary>
@@ -256,8 +248,7 @@ public class SIAzureStorageFactory : Microsoft.Moles.Framework.Stubs.StubBase, I
             return del(queueName);
         }
 
-        Microsoft.Moles.Framework.Behaviors.IBehavior behavior = ((Microsoft.Moles.Framework.Behaviors.IBehaved)this).InstanceBehavior;
-        return behavior.Result<SIAzureStorageFactory, AzureToolkit.IAzureQueue<T>>(this, "AzureToolkit.IAzureStorageFactory.GetQueue");
+        return this.InstanceBehavior.Result<SIAzureStorageFactory, AzureToolkit.IAzureQueue<T>>(this, "AzureToolkit.IAzureStorageFactory.GetQueue");
     }
 
     ///<summary>
@@ -286,9 +277,8 @@ public class SIAzureStorageFactory : Microsoft.Moles.Framework.Stubs.StubBase, I
             return del(queueName, visibilityTimeout);
         }
 
-        Microsoft.Moles.Framework.Behaviors.IBehavior behavior = ((Microsoft.Moles.Framework.Behaviors.IBehaved)this).InstanceBehavior;
         // All three GetQueue overloads report the same name to the behavior.
-        return behavior.Result<SIAzureStorageFactory, AzureToolkit.IAzureQueue<T>>(this, "AzureToolkit.IAzureStorageFactory.GetQueue");
+        return this.InstanceBehavior.Result<SIAzureStorageFactory, AzureToolkit.IAzureQueue<T>>(this, "AzureToolkit.IAzureStorageFactory.GetQueue");
     }
 
     ///<summary>
@@ -316,8 +306,7 @@ public class SIAzureStorageFactory : Microsoft.Moles.Framework.Stubs.StubBase, I
             return del();
         }
 
-        Microsoft.Moles.Framework.Behaviors.IBehavior behavior = ((Microsoft.Moles.Framework.Behaviors.IBehaved)this).InstanceBehavior;
-        return behavior.Result<SIAzureStorageFactory, AzureToolkit.IAzureTable<T>>(this, "AzureToolkit.IAzureStorageFactory.GetTable");
+        return this.InstanceBehavior.Result<SIAzureStorageFactory, AzureToolkit.IAzureTable<T>>(this, "AzureToolkit.IAzureStorageFactory.GetTable");
     }
 
     ///<summary>
@@ -346,9 +335,8 @@ public class SIAzureStorageFactory : Microsoft.Moles.Framework.Stubs.StubBase, I
             return del(tableName);
         }
 
-        Microsoft.Moles.Framework.Behaviors.IBehavior behavior = ((Microsoft.Moles.Framework.Behaviors.IBehaved)this).InstanceBehavior;
         // Both GetTable overloads report the same name to the behavior.
-        return behavior.Result<SIAzureStorageFactory, AzureToolkit.IAzureTable<T>>(this, "AzureToolkit.IAzureStorageFactory.GetTable");
+        return this.InstanceBehavior.Result<SIAzureStorageFactory, AzureToolkit.IAzureTable<T>>(this, "AzureToolkit.IAzureStorageFactory.GetTable");
     }
 
     ///<summary>

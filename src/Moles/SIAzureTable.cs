@@ -74,10 +74,9 @@ namespace AzureToolkit.Moles
             }
             // This line is reached only when no delegate was set. What happens then is up to the
             // instance behavior: it may do nothing, throw, or record the call.
-            IBehavior behavior = ((IBehaved)(this)).InstanceBehavior;
             // Both Add overloads report the same member name. A behavior that keys on this name
             // cannot tell the single-item Add from the collection Add.
-            behavior.VoidResult<SIAzureTable<T>>(this, "AzureToolkit.IAzureTable`1<!0>.Add");
+            this.InstanceBehavior.VoidResult<SIAzureTable<T>>(this, "AzureToolkit.IAzureTable`1<!0>.Add");
         }
         
         /// <summary>Sets the stub of IAzureTable.Add(T obj)</summary>
@@ -88,8 +87,7 @@ namespace AzureToolkit.Moles
                 inlineAddT.Invoke(obj);
                 return;
             }
-            IBehavior behavior = ((IBehaved)(this)).InstanceBehavior;
-            behavior.VoidResult<SIAzureTable<T>>(this, "AzureToolkit.IAzureTable`1<!0>.Add");
+            this.InstanceBehavior.VoidResult<SIAzureTable<T>>(this, "AzureToolkit.IAzureTable`1<!0>.Add");
         }
         
         /// <summary>Sets the stub of IAzureTable.AddOrUpdate(IEnumerable&lt;T&gt; objs)</summary>
@@ -100,8 +98,7 @@ namespace AzureToolkit.Moles
                 inlineAddOrUpdateIEnumerableOfT.Invoke(objs);
                 return;
             }
-            IBehavior behavior = ((IBehaved)(this)).InstanceBehavior;
-            behavior.VoidResult<SIAzureTable<T>>(this, "AzureToolkit.IAzureTable`1<!0>.AddOrUpdate");
+            this.InstanceBehavior.VoidResult<SIAzureTable<T>>(this, "AzureToolkit.IAzureTable`1<!0>.AddOrUpdate");
         }
         
         /// <summary>Sets the stub of IAzureTable.AddOrUpdate(T obj)</summary>
@@ -112,8 +109,7 @@ namespace AzureToolkit.Moles
                 inlineAddOrUpdateT.Invoke(obj);
                 return;
             }
-            IBehavior behavior = ((IBehaved)(this)).InstanceBehavior;
-            behavior.VoidResult<SIAzureTable<T>>(this, "AzureToolkit.IAzureTable`1<!0>.AddOrUpdate");
+            this.InstanceBehavior.VoidResult<SIAzureTable<T>>(this, "AzureToolkit.IAzureTable`1<!0>.AddOrUpdate");
         }
         
         /// <summary>Sets the stub of IAzureTable.Delete(IEnumerable&lt;T&gt; objs)</summary>
@@ -124,8 +120,7 @@ namespace AzureToolkit.Moles
                 inlineDeleteIEnumerableOfT.Invoke(objs);
                 return;
             }
-            IBehavior behavior = ((IBehaved)(this)).InstanceBehavior;
-            behavior.VoidResult<SIAzureTable<T>>(this, "AzureToolkit.IAzureTable`1<!0>.Delete");
+            this.InstanceBehavior.VoidResult<SIAzureTable<T>>(this, "AzureToolkit.IAzureTable`1<!0>.Delete");
         }
         
         /// <summary>Sets the stub of IAzureTable.Delete(T obj)</summary>
@@ -136,8 +131,7 @@ namespace AzureToolkit.Moles
                 inlineDeleteT.Invoke(obj);
                 return;
             }
-            IBehavior behavior = ((IBehaved)(this)).InstanceBehavior;
-            behavior.VoidResult<SIAzureTable<T>>(this, "AzureToolkit.IAzureTable`1<!0>.Delete");
+            this.InstanceBehavior.VoidResult<SIAzureTable<T>>(this, "AzureToolkit.IAzureTable`1<!0>.Delete");
         }
         
         /// <summary>Sets the stub of IAzureTable.EnsureExist()</summary>
@@ -148,8 +142,7 @@ namespace AzureToolkit.Moles
                 inlineEnsureExist();
                 return;
             }
-            IBehavior behavior = ((IBehaved)(this)).InstanceBehavior;
-            behavior.VoidResult<SIAzureTable<T>>(this, "AzureToolkit.IAzureTable`1<!0>.EnsureExist");
+            this.InstanceBehavior.VoidResult<SIAzureTable<T>>(this, "AzureToolkit.IAzureTable`1<!0>.EnsureExist");
         }
         
         /// <summary>Sets the stub of IAzureTable.Get(Expression&lt;Func&lt;T,Boolean&gt;&gt; predicate)</summary>
@@ -161,10 +154,9 @@ namespace AzureToolkit.Moles
                 // lines is not reached when a delegate is set.
                 return inlineGetExpressionOfFuncOfTBoolean.Invoke(predicate);
             }
-            IBehavior behavior = ((IBehaved)(this)).InstanceBehavior;
             // When no delegate is set, the instance behavior provides the T to return. This might
             // be a default value or an exception, depending on the behavior.
-            return behavior.Result<SIAzureTable<T>, T>(this, "AzureToolkit.IAzureTable`1<!0>.Get");
+            return this.InstanceBehavior.Result<SIAzureTable<T>, T>(this, "AzureToolkit.IAzureTable`1<!0>.Get");
         }
         
         /// <summary>Sets the stub of IAzureTable.GetAll()</summary>
@@ -174,8 +166,7 @@ namespace AzureToolkit.Moles
             if ((inlineGetAll != null)) {
                 return inlineGetAll.Invoke();
             }
-            IBehavior behavior = ((IBehaved)(this)).InstanceBehavior;
-            return behavior.Result<SIAzureTable<T>, ICollection<T>>(this, "AzureToolkit.IAzureTable`1<!0>.GetAll");
+            return this.InstanceBehavior.Result<SIAzureTable<T>, ICollection<T>>(this, "AzureToolkit.IAzureTable`1<!0>.GetAll");
         }
         
         /// <summary>Sets the stub of IAzureTable.GetAll(Expression&lt;Func&lt;T,Boolean&gt;&gt; predicate)</summary>
@@ -185,10 +176,9 @@ namespace AzureToolkit.Moles
             if ((inlineGetAllExpressionOfFuncOfTBoolean != null)) {
                 return inlineGetAllExpressionOfFuncOfTBoolean.Invoke(predicate);
             }
-            IBehavior behavior = ((IBehaved)(this)).InstanceBehavior;
             // This shares the name "GetAll" with the parameterless overload, so a name-based
             // behavior treats the two overloads alike.
-            return behavior.Result<SIAzureTable<T>, ICollection<T>>(this, "AzureToolkit.IAzureTable`1<!0>.GetAll");
+            return this.InstanceBehavior.Result<SIAzureTable<T>, ICollection<T>>(this, "AzureToolkit.IAzureTable`1<!0>.GetAll");
         }
         
         System.Linq.IQueryable<T> global::AzureToolkit.IAzureTable<T>.Query {
@@ -198,10 +188,9 @@ namespace AzureToolkit.Moles
                 if ((inlineQueryGet != null)) {
                     return inlineQueryGet.Invoke();
                 }
-                IBehavior behavior = ((IBehaved)(this)).InstanceBehavior;
                 // The member name uses the get_ accessor form, because the call comes through a
                 // property getter.
-                return behavior.Result<SIAzureTable<T>, IQueryable<T>>(this, "AzureToolkit.IAzureTable`1<!0>.get_Query");
+                return this.InstanceBehavior.Result<SIAzureTable<T>, IQueryable<T>>(this, "AzureToolkit.IAzureTable`1<!0>.get_Query");
             }
         }
     }

@@ -38,9 +38,8 @@ namespace AzureToolkit.Moles
                 inlineRunIDictionaryOfStringObject.Invoke(parameters);
                 return;
             }
-            IBehavior behavior = ((IBehaved)(this)).InstanceBehavior;
             // A behavior that throws here will surface as an exception from Run.
-            behavior.VoidResult<SITaskProcessor>(this, "AzureToolkit.ITaskProcessor.Run");
+            this.InstanceBehavior.VoidResult<SITaskProcessor>(this, "AzureToolkit.ITaskProcessor.Run");
         }
     }
 }

@@ -67,8 +67,7 @@ namespace AzureToolkit.Moles {
             if (this.__callBase) {
                 return base.Equals(obj);
             }
-            Microsoft.Moles.Framework.Behaviors.IBehavior behavior = ((Microsoft.Moles.Framework.Behaviors.IBehaved)(this)).InstanceBehavior;
-            return behavior.Result<SPartitionKeyAttribute, bool>(this, "Equals");
+            return this.InstanceBehavior.Result<SPartitionKeyAttribute, bool>(this, "Equals");
         }
         
         [SecuritySafeCritical()]
@@ -83,8 +82,7 @@ namespace AzureToolkit.Moles {
             if (this.__callBase) {
                 return base.GetHashCode();
             }
-            Microsoft.Moles.Framework.Behaviors.IBehavior behavior = ((Microsoft.Moles.Framework.Behaviors.IBehaved)(this)).InstanceBehavior;
-            return behavior.Result<SPartitionKeyAttribute, int>(this, "GetHashCode");
+            return this.InstanceBehavior.Result<SPartitionKeyAttribute, int>(this, "GetHashCode");
         }
         
         private void InitializeStub() {
@@ -110,8 +108,7 @@ namespace AzureToolkit.Moles {
             if (this.__callBase) {
                 return base.IsDefaultAttribute();
             }
-            Microsoft.Moles.Framework.Behaviors.IBehavior behavior = ((Microsoft.Moles.Framework.Behaviors.IBehaved)(this)).InstanceBehavior;
-            return behavior.Result<SPartitionKeyAttribute, bool>(this, "IsDefaultAttribute");
+            return this.InstanceBehavior.Result<SPartitionKeyAttribute, bool>(this, "IsDefaultAttribute");
         }
         
         [SecuritySafeCritical()]
@@ -123,8 +120,7 @@ namespace AzureToolkit.Moles {
             if (this.__callBase) {
                 return base.Match(obj);
             }
-            Microsoft.Moles.Framework.Behaviors.IBehavior behavior = ((Microsoft.Moles.Framework.Behaviors.IBehaved)(this)).InstanceBehavior;
-            return behavior.Result<SPartitionKeyAttribute, bool>(this, "Match");
+            return this.InstanceBehavior.Result<SPartitionKeyAttribute, bool>(this, "Match");
         }
         
         /// <summary>
@@ -141,8 +137,7 @@ namespace AzureToolkit.Moles {
                 if (this.__callBase) {
                     return base.TypeId;
                 }
-                Microsoft.Moles.Framework.Behaviors.IBehavior behavior = ((Microsoft.Moles.Framework.Behaviors.IBehaved)(this)).InstanceBehavior;
-                return behavior.Result<SPartitionKeyAttribute, object>(this, "get_TypeId");
+                return this.InstanceBehavior.Result<SPartitionKeyAttribute, object>(this, "get_TypeId");
             }
         }
     }

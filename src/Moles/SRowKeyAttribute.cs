@@ -73,8 +73,7 @@ namespace AzureToolkit.Moles
             if (this.__callBase) {
                 return base.Equals(obj);
             }
-            IBehavior behavior = ((IBehaved)(this)).InstanceBehavior;
-            return behavior.Result<SRowKeyAttribute, bool>(this, "Equals");
+            return this.InstanceBehavior.Result<SRowKeyAttribute, bool>(this, "Equals");
         }
         
         /// <summary>Sets the stub of Attribute.GetHashCode()</summary>
@@ -90,8 +89,7 @@ namespace AzureToolkit.Moles
             if (this.__callBase) {
                 return base.GetHashCode();
             }
-            IBehavior behavior = ((IBehaved)(this)).InstanceBehavior;
-            return behavior.Result<SRowKeyAttribute, int>(this, "GetHashCode");
+            return this.InstanceBehavior.Result<SRowKeyAttribute, int>(this, "GetHashCode");
         }
         
         private void InitializeStub() {
@@ -119,8 +117,7 @@ namespace AzureToolkit.Moles
             if (this.__callBase) {
                 return base.IsDefaultAttribute();
             }
-            IBehavior behavior = ((IBehaved)(this)).InstanceBehavior;
-            return behavior.Result<SRowKeyAttribute, bool>(this, "IsDefaultAttribute");
+            return this.InstanceBehavior.Result<SRowKeyAttribute, bool>(this, "IsDefaultAttribute");
         }
         
         /// <summary>Sets the stub of Attribute.Match(Object obj)</summary>
@@ -136,8 +133,7 @@ namespace AzureToolkit.Moles
             if (this.__callBase) {
                 return base.Match(obj);
             }
-            IBehavior behavior = ((IBehaved)(this)).InstanceBehavior;
-            return behavior.Result<SRowKeyAttribute, bool>(this, "Match");
+            return this.InstanceBehavior.Result<SRowKeyAttribute, bool>(this, "Match");
         }
         
         /// <summary>Sets the stub of Attribute.get_TypeId()</summary>
@@ -153,9 +149,8 @@ namespace AzureToolkit.Moles
                 if (this.__callBase) {
                     return base.TypeId;
                 }
-                IBehavior behavior = ((IBehaved)(this)).InstanceBehavior;
                 // The member name is reported in its accessor form, get_TypeId.
-                return behavior.Result<SRowKeyAttribute, object>(this, "get_TypeId");
+                return this.InstanceBehavior.Result<SRowKeyAttribute, object>(this, "get_TypeId");
             }
         }
     }

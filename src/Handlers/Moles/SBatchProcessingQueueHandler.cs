@@ -85,8 +85,7 @@ namespace AzureToolkit.Handlers.Moles {
                 base.Do(batchCommand);
                 return;
             }
-            IBehavior behavior = ((IBehaved)(this)).InstanceBehavior;
-            behavior.VoidResult<SBatchProcessingQueueHandler<TMessage>>(this, "Do");
+            this.InstanceBehavior.VoidResult<SBatchProcessingQueueHandler<TMessage>>(this, "Do");
         }
         
         /// <summary>
@@ -104,10 +103,9 @@ namespace AzureToolkit.Handlers.Moles {
                 base.RunWithThrottling(action);
                 return;
             }
-            IBehavior behavior = ((IBehaved)(this)).InstanceBehavior;
             // Protected members are keyed by name like public ones, so behaviours can also target
             // "RunWithThrottling".
-            behavior.VoidResult<SBatchProcessingQueueHandler<TMessage>>(this, "RunWithThrottling");
+            this.InstanceBehavior.VoidResult<SBatchProcessingQueueHandler<TMessage>>(this, "RunWithThrottling");
         }
         
         /// <summary>
@@ -125,8 +123,7 @@ namespace AzureToolkit.Handlers.Moles {
                 base.Sleep(interval);
                 return;
             }
-            IBehavior behavior = ((IBehaved)(this)).InstanceBehavior;
-            behavior.VoidResult<SBatchProcessingQueueHandler<TMessage>>(this, "Sleep");
+            this.InstanceBehavior.VoidResult<SBatchProcessingQueueHandler<TMessage>>(this, "Sleep");
         }
         
         /// <summary>

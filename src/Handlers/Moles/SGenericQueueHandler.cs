@@ -104,10 +104,9 @@ public class SGenericQueueHandler<TMessage> : GenericQueueHandler<TMessage>, Mic
             return;
         }
 
-        var behavior = ((Microsoft.Moles.Framework.Behaviors.IBehaved)this).InstanceBehavior;
         // With no delegate and no CallBase, the outcome depends on the behavior; a behavior that
         // throws makes unstubbed calls fail loudly.
-        behavior.VoidResult<SGenericQueueHandler<TMessage>>(this, "RunWithThrottling");
+        this.InstanceBehavior.VoidResult<SGenericQueueHandler<TMessage>>(this, "RunWithThrottling");
     }
     
     /// <summary>
@@ -140,8 +139,7 @@ public class SGenericQueueHandler<TMessage> : GenericQueueHandler<TMessage>, Mic
             return;
         }
 
-        var behavior = ((Microsoft.Moles.Framework.Behaviors.IBehaved)this).InstanceBehavior;
-        behavior.VoidResult<SGenericQueueHandler<TMessage>>(this, "Sleep");
+        this.InstanceBehavior.VoidResult<SGenericQueueHandler<TMessage>>(this, "Sleep");
     }
     
     /// <summary>

@@ -73,8 +73,7 @@ namespace AzureToolkit.Handlers.Moles {
                 base.Do(command);
                 return;
             }
-            Microsoft.Moles.Framework.Behaviors.IBehavior behavior = ((Microsoft.Moles.Framework.Behaviors.IBehaved)(this)).InstanceBehavior;
-            behavior.VoidResult<SQueueHandler<TMessage>>(this, "Do");
+            this.InstanceBehavior.VoidResult<SQueueHandler<TMessage>>(this, "Do");
         }
         
         private void InitializeStub() {
@@ -106,8 +105,7 @@ namespace AzureToolkit.Handlers.Moles {
                 base.RunWithThrottling(action);
                 return;
             }
-            Microsoft.Moles.Framework.Behaviors.IBehavior behavior = ((Microsoft.Moles.Framework.Behaviors.IBehaved)(this)).InstanceBehavior;
-            behavior.VoidResult<SQueueHandler<TMessage>>(this, "RunWithThrottling");
+            this.InstanceBehavior.VoidResult<SQueueHandler<TMessage>>(this, "RunWithThrottling");
         }
         
         /// <summary>
@@ -127,8 +125,7 @@ namespace AzureToolkit.Handlers.Moles {
             }
             // With neither a delegate nor CallBase set, sleeping is handed to the behavior, and no
             // real wait happens here.
-            Microsoft.Moles.Framework.Behaviors.IBehavior behavior = ((Microsoft.Moles.Framework.Behaviors.IBehaved)(this)).InstanceBehavior;
-            behavior.VoidResult<SQueueHandler<TMessage>>(this, "Sleep");
+            this.InstanceBehavior.VoidResult<SQueueHandler<TMessage>>(this, "Sleep");
         }
     }
 }
