@@ -37,19 +37,17 @@ namespace AzureToolkit.Moles {
                 // UnCurry turns the one-argument delegate into one that also takes the
                 // AzureEntityTable<T> receiver, since the runtime detour always passes the
                 // instance first; the test's delegate then ignores that receiver.
-                MolesDelegates.Action<AzureEntityTable<T>, IEnumerable<T>> b = value.UnCurry<AzureEntityTable<T>, IEnumerable<T>>();
                 // Passing base.Instance scopes the detour to this one object; other instances keep
                 // their real Add. With the parameterless constructor the mole is built without an
                 // instance given here.
-                MoleRuntime.SetMolePublicInstance(b, typeof(AzureEntityTable<T>), base.Instance, "Add", typeof(IEnumerable<T>));
+                MoleRuntime.SetMolePublicInstance(value.UnCurry<AzureEntityTable<T>, IEnumerable<T>>(), typeof(AzureEntityTable<T>), base.Instance, "Add", typeof(IEnumerable<T>));
             }
         }
         
         public MolesDelegates.Action<IEnumerable<T>> AddOrUpdateIEnumerableOfT {
             [MoleMethodAttribute("AddOrUpdate", MoleBindingFlags.InstancePublic)]
             set {
-                MolesDelegates.Action<AzureEntityTable<T>, IEnumerable<T>> b = value.UnCurry<AzureEntityTable<T>, IEnumerable<T>>();
-                MoleRuntime.SetMolePublicInstance(b, typeof(AzureEntityTable<T>), base.Instance, "AddOrUpdate", typeof(IEnumerable<T>));
+                MoleRuntime.SetMolePublicInstance(value.UnCurry<AzureEntityTable<T>, IEnumerable<T>>(), typeof(AzureEntityTable<T>), base.Instance, "AddOrUpdate", typeof(IEnumerable<T>));
             }
         }
         
@@ -87,31 +85,28 @@ namespace AzureToolkit.Moles {
         public MolesDelegates.Func<object, List<GenericEntity>> BuildObjectRowsObject {
             [MoleMethodAttribute("BuildObjectRows", MoleBindingFlags.InstanceNonPublic)]
             set {
-                MolesDelegates.Func<AzureEntityTable<T>, object, List<GenericEntity>> b = value.UnCurry<AzureEntityTable<T>, object, List<GenericEntity>>();
                 // BuildObjectRows is non-public, so it is registered with SetMoleNonPublicInstance
                 // and matched by its name and single object parameter, not through a public API.
-                MoleRuntime.SetMoleNonPublicInstance(b, typeof(AzureEntityTable<T>), base.Instance, "BuildObjectRows", typeof(object));
+                MoleRuntime.SetMoleNonPublicInstance(value.UnCurry<AzureEntityTable<T>, object, List<GenericEntity>>(), typeof(AzureEntityTable<T>), base.Instance, "BuildObjectRows", typeof(object));
             }
         }
         
         public static MolesDelegates.Action<AzureEntityTable<T>, CloudStorageAccount> ConstructorCloudStorageAccount {
             [MoleMethodAttribute(".ctor", MoleBindingFlags.InstancePublic)]
             set {
-                MolesDelegates.Action<AzureEntityTable<T>, CloudStorageAccount> b = value;
                 // The null instance makes this detour apply to every constructor call, which is
                 // why constructor setters are static: no object exists yet to scope them to. The
                 // delegate receives the new, uninitialised instance first.
-                MoleRuntime.SetMolePublicInstance(b, typeof(AzureEntityTable<T>), null, ".ctor", typeof(CloudStorageAccount));
+                MoleRuntime.SetMolePublicInstance(value, typeof(AzureEntityTable<T>), null, ".ctor", typeof(CloudStorageAccount));
             }
         }
         
         public static MolesDelegates.Action<AzureEntityTable<T>, CloudStorageAccount, string> ConstructorCloudStorageAccountString {
             [MoleMethodAttribute(".ctor", MoleBindingFlags.InstancePublic)]
             set {
-                MolesDelegates.Action<AzureEntityTable<T>, CloudStorageAccount, string> b = value;
                 // This overload is told apart from the one-argument constructor only by the
                 // parameter type list, so both types must be given in this order.
-                MoleRuntime.SetMolePublicInstance(b, typeof(AzureEntityTable<T>), null, ".ctor", typeof(CloudStorageAccount), typeof(string));
+                MoleRuntime.SetMolePublicInstance(value, typeof(AzureEntityTable<T>), null, ".ctor", typeof(CloudStorageAccount), typeof(string));
             }
         }
         
@@ -122,42 +117,37 @@ namespace AzureToolkit.Moles {
         public MolesDelegates.Action<object, ReadingWritingEntityEventArgs> GenericServiceContext_WritingEntityObjectReadingWritingEntityEventArgs {
             [MoleMethodAttribute("GenericServiceContext_WritingEntity", MoleBindingFlags.InstanceNonPublic)]
             set {
-                MolesDelegates.Action<AzureEntityTable<T>, object, ReadingWritingEntityEventArgs> b = value.UnCurry<AzureEntityTable<T>, object, ReadingWritingEntityEventArgs>();
-                MoleRuntime.SetMoleNonPublicInstance(b, typeof(AzureEntityTable<T>), base.Instance, "GenericServiceContext_WritingEntity", typeof(object), typeof(ReadingWritingEntityEventArgs));
+                MoleRuntime.SetMoleNonPublicInstance(value.UnCurry<AzureEntityTable<T>, object, ReadingWritingEntityEventArgs>(), typeof(AzureEntityTable<T>), base.Instance, "GenericServiceContext_WritingEntity", typeof(object), typeof(ReadingWritingEntityEventArgs));
             }
         }
 
         public MolesDelegates.Func<Expression<Func<T, bool>>, ICollection<T>> GetAllExpressionOfFuncOfTBoolean {
             [MoleMethodAttribute("GetAll", MoleBindingFlags.InstancePublic)]
             set {
-                MolesDelegates.Func<AzureEntityTable<T>, Expression<Func<T, bool>>, ICollection<T>> b = value.UnCurry<AzureEntityTable<T>, Expression<Func<T, bool>>, ICollection<T>>();
-                MoleRuntime.SetMolePublicInstance(b, typeof(AzureEntityTable<T>), base.Instance, "GetAll", typeof(Expression<Func<T, bool>>));
+                MoleRuntime.SetMolePublicInstance(value.UnCurry<AzureEntityTable<T>, Expression<Func<T, bool>>, ICollection<T>>(), typeof(AzureEntityTable<T>), base.Instance, "GetAll", typeof(Expression<Func<T, bool>>));
             }
         }
         
         public MolesDelegates.Func<Expression<Func<T, bool>>, T> GetExpressionOfFuncOfTBoolean {
             [MoleMethodAttribute("Get", MoleBindingFlags.InstancePublic)]
             set {
-                MolesDelegates.Func<AzureEntityTable<T>, Expression<Func<T, bool>>, T> b = value.UnCurry<AzureEntityTable<T>, Expression<Func<T, bool>>, T>();
-                MoleRuntime.SetMolePublicInstance(b, typeof(AzureEntityTable<T>), base.Instance, "Get", typeof(Expression<Func<T, bool>>));
+                MoleRuntime.SetMolePublicInstance(value.UnCurry<AzureEntityTable<T>, Expression<Func<T, bool>>, T>(), typeof(AzureEntityTable<T>), base.Instance, "Get", typeof(Expression<Func<T, bool>>));
             }
         }
 
         public static MolesDelegates.Func<string, string, bool, object> GetTypedEdmValueStringStringBoolean {
             [MoleMethodAttribute("GetTypedEdmValue", MoleBindingFlags.StaticNonPublic)]
             set {
-                MolesDelegates.Func<string, string, bool, object> b = value;
                 // Static non-public method: there is no instance argument, so the delegate is
                 // stored as given, with no UnCurry, and it applies process-wide for this T.
-                MoleRuntime.SetMoleNonPublicStatic(b, typeof(AzureEntityTable<T>), "GetTypedEdmValue", typeof(string), typeof(string), typeof(bool));
+                MoleRuntime.SetMoleNonPublicStatic(value, typeof(AzureEntityTable<T>), "GetTypedEdmValue", typeof(string), typeof(string), typeof(bool));
             }
         }
         
         public MolesDelegates.Action<object, ReadingWritingEntityEventArgs> OnReadingEntityObjectReadingWritingEntityEventArgs {
             [MoleMethodAttribute("OnReadingEntity", MoleBindingFlags.InstanceNonPublic)]
             set {
-                MolesDelegates.Action<AzureEntityTable<T>, object, ReadingWritingEntityEventArgs> b = value.UnCurry<AzureEntityTable<T>, object, ReadingWritingEntityEventArgs>();
-                MoleRuntime.SetMoleNonPublicInstance(b, typeof(AzureEntityTable<T>), base.Instance, "OnReadingEntity", typeof(object), typeof(ReadingWritingEntityEventArgs));
+                MoleRuntime.SetMoleNonPublicInstance(value.UnCurry<AzureEntityTable<T>, object, ReadingWritingEntityEventArgs>(), typeof(AzureEntityTable<T>), base.Instance, "OnReadingEntity", typeof(object), typeof(ReadingWritingEntityEventArgs));
             }
         }
         
@@ -179,30 +169,26 @@ namespace AzureToolkit.Moles {
             set {
                 // Static, so this replaces the predicate for all instances of this closed generic
                 // type at once.
-                MolesDelegates.Func<PropertyInfo, bool> b = value;
-                MoleRuntime.SetMoleNonPublicStatic(b, typeof(AzureEntityTable<T>), "<BuildObjectRows>b__2", typeof(PropertyInfo));
+                MoleRuntime.SetMoleNonPublicStatic(value, typeof(AzureEntityTable<T>), "<BuildObjectRows>b__2", typeof(PropertyInfo));
             }
         }
         
         public static MolesDelegates.Func<object, bool> _BuildObjectRowsb__3Object {
             [MoleMethodAttribute("<BuildObjectRows>b__3", MoleBindingFlags.StaticNonPublic)]
             set {
-                MolesDelegates.Func<object, bool> b = value;
-                MoleRuntime.SetMoleNonPublicStatic(b, typeof(AzureEntityTable<T>), "<BuildObjectRows>b__3", typeof(object));
+                MoleRuntime.SetMoleNonPublicStatic(value, typeof(AzureEntityTable<T>), "<BuildObjectRows>b__3", typeof(object));
             }
         }
         public static MolesDelegates.Func<object, bool> _BuildObjectRowsb__4Object {
             [MoleMethodAttribute("<BuildObjectRows>b__4", MoleBindingFlags.StaticNonPublic)]
             set {
-                MolesDelegates.Func<object, bool> b = value;
-                MoleRuntime.SetMoleNonPublicStatic(b, typeof(AzureEntityTable<T>), "<BuildObjectRows>b__4", typeof(object));
+                MoleRuntime.SetMoleNonPublicStatic(value, typeof(AzureEntityTable<T>), "<BuildObjectRows>b__4", typeof(object));
             }
         }
         public static MolesDelegates.Func<object, bool> _BuildObjectRowsb__5Object {
             [MoleMethodAttribute("<BuildObjectRows>b__5", MoleBindingFlags.StaticNonPublic)]
             set {
-                MolesDelegates.Func<object, bool> b = value;
-                MoleRuntime.SetMoleNonPublicStatic(b, typeof(AzureEntityTable<T>), "<BuildObjectRows>b__5", typeof(object));
+                MoleRuntime.SetMoleNonPublicStatic(value, typeof(AzureEntityTable<T>), "<BuildObjectRows>b__5", typeof(object));
             }
         }
         
@@ -214,11 +200,10 @@ namespace AzureToolkit.Moles {
             public static MolesDelegates.Action<AzureEntityTable<T>, IEnumerable<T>> AddIEnumerableOfT {
                 [MoleMethodAttribute("Add", MoleBindingFlags.InstancePublic)]
                 set {
-                    MolesDelegates.Action<AzureEntityTable<T>, IEnumerable<T>> b = value;
                     // Unlike the per-instance setter, the delegate already takes the instance as
                     // its first argument, and the null target applies it to every
                     // AzureEntityTable<T>.
-                    MoleRuntime.SetMolePublicInstance(b, typeof(AzureEntityTable<T>), null, "Add", typeof(IEnumerable<T>));
+                    MoleRuntime.SetMolePublicInstance(value, typeof(AzureEntityTable<T>), null, "Add", typeof(IEnumerable<T>));
                 }
             }
             
@@ -227,34 +212,30 @@ namespace AzureToolkit.Moles {
             public static MolesDelegates.Action<AzureEntityTable<T>, IEnumerable<T>> AddOrUpdateIEnumerableOfT {
                 [MoleMethodAttribute("AddOrUpdate", MoleBindingFlags.InstancePublic)]
                 set {
-                    MolesDelegates.Action<AzureEntityTable<T>, IEnumerable<T>> b = value;
-                    MoleRuntime.SetMolePublicInstance(b, typeof(AzureEntityTable<T>), null, "AddOrUpdate", typeof(IEnumerable<T>));
+                    MoleRuntime.SetMolePublicInstance(value, typeof(AzureEntityTable<T>), null, "AddOrUpdate", typeof(IEnumerable<T>));
                 }
             }
             
             public static MolesDelegates.Func<AzureEntityTable<T>, object, List<GenericEntity>> BuildObjectRowsObject {
                 [MoleMethodAttribute("BuildObjectRows", MoleBindingFlags.InstanceNonPublic)]
                 set {
-                    MolesDelegates.Func<AzureEntityTable<T>, object, List<GenericEntity>> b = value;
                     // Each closed generic type keeps its own registrations, so a detour set for
                     // one T has no effect on tables of another T.
-                    MoleRuntime.SetMoleNonPublicInstance(b, typeof(AzureEntityTable<T>), null, "BuildObjectRows", typeof(object));
+                    MoleRuntime.SetMoleNonPublicInstance(value, typeof(AzureEntityTable<T>), null, "BuildObjectRows", typeof(object));
                 }
             }
             
             public static MolesDelegates.Action<AzureEntityTable<T>, object, ReadingWritingEntityEventArgs> GenericServiceContext_WritingEntityObjectReadingWritingEntityEventArgs {
                 [MoleMethodAttribute("GenericServiceContext_WritingEntity", MoleBindingFlags.InstanceNonPublic)]
                 set {
-                    MolesDelegates.Action<AzureEntityTable<T>, object, ReadingWritingEntityEventArgs> b = value;
-                    MoleRuntime.SetMoleNonPublicInstance(b, typeof(AzureEntityTable<T>), null, "GenericServiceContext_WritingEntity", typeof(object), typeof(ReadingWritingEntityEventArgs));
+                    MoleRuntime.SetMoleNonPublicInstance(value, typeof(AzureEntityTable<T>), null, "GenericServiceContext_WritingEntity", typeof(object), typeof(ReadingWritingEntityEventArgs));
                 }
             }
             
             public static MolesDelegates.Func<AzureEntityTable<T>, Expression<Func<T, bool>>, ICollection<T>> GetAllExpressionOfFuncOfTBoolean {
                 [MoleMethodAttribute("GetAll", MoleBindingFlags.InstancePublic)]
                 set {
-                    MolesDelegates.Func<AzureEntityTable<T>, Expression<Func<T, bool>>, ICollection<T>> b = value;
-                    MoleRuntime.SetMolePublicInstance(b, typeof(AzureEntityTable<T>), null, "GetAll", typeof(Expression<Func<T, bool>>));
+                    MoleRuntime.SetMolePublicInstance(value, typeof(AzureEntityTable<T>), null, "GetAll", typeof(Expression<Func<T, bool>>));
                 }
             }
             
@@ -263,16 +244,14 @@ namespace AzureToolkit.Moles {
             public static MolesDelegates.Func<AzureEntityTable<T>, Expression<Func<T, bool>>, T> GetExpressionOfFuncOfTBoolean {
                 [MoleMethodAttribute("Get", MoleBindingFlags.InstancePublic)]
                 set {
-                    MolesDelegates.Func<AzureEntityTable<T>, Expression<Func<T, bool>>, T> b = value;
-                    MoleRuntime.SetMolePublicInstance(b, typeof(AzureEntityTable<T>), null, "Get", typeof(Expression<Func<T, bool>>));
+                    MoleRuntime.SetMolePublicInstance(value, typeof(AzureEntityTable<T>), null, "Get", typeof(Expression<Func<T, bool>>));
                 }
             }
             
             public static MolesDelegates.Action<AzureEntityTable<T>, object, ReadingWritingEntityEventArgs> OnReadingEntityObjectReadingWritingEntityEventArgs {
                 [MoleMethodAttribute("OnReadingEntity", MoleBindingFlags.InstanceNonPublic)]
                 set {
-                    MolesDelegates.Action<AzureEntityTable<T>, object, ReadingWritingEntityEventArgs> b = value;
-                    MoleRuntime.SetMoleNonPublicInstance(b, typeof(AzureEntityTable<T>), null, "OnReadingEntity", typeof(object), typeof(ReadingWritingEntityEventArgs));
+                    MoleRuntime.SetMoleNonPublicInstance(value, typeof(AzureEntityTable<T>), null, "OnReadingEntity", typeof(object), typeof(ReadingWritingEntityEventArgs));
                 }
             }
             

@@ -68,9 +68,9 @@ namespace AzureToolkit.Moles
             [MoleMethodAttribute("GetBooleanValue", MoleBindingFlags.Static | MoleBindingFlags.NonPublic)]
             set
             {
-                // The delegate is cast to Delegate and passed without a receiver, since static
-                // members need no instance.
-                MoleRuntime.SetMoleNonPublicStatic((Delegate)value,
+                // The delegate is passed without a receiver, since static members need no
+                // instance.
+                MoleRuntime.SetMoleNonPublicStatic(value,
                     typeof(global::AzureToolkit.CloudConfiguration),
                     "GetBooleanValue",
                     new Type[] { typeof(global::System.Collections.Specialized.NameValueCollection), typeof(string), typeof(bool) });
@@ -91,7 +91,7 @@ namespace AzureToolkit.Moles
             {
                 // The setter passes the NameValueCollection and string parameter types so the
                 // runtime can pick the right overload.
-                MoleRuntime.SetMoleNonPublicStatic((Delegate)value,
+                MoleRuntime.SetMoleNonPublicStatic(value,
                     typeof(global::AzureToolkit.CloudConfiguration),
                     "GetConfigurationSettingFromNameValueCollection",
                     new Type[] { typeof(global::System.Collections.Specialized.NameValueCollection), typeof(string) });
@@ -113,7 +113,7 @@ namespace AzureToolkit.Moles
             {
                 // The Type array of two strings is what picks this overload over the one that ends
                 // in a bool.
-                MoleRuntime.SetMolePublicStatic((Delegate)value,
+                MoleRuntime.SetMolePublicStatic(value,
                     typeof(global::AzureToolkit.CloudConfiguration),
                     "GetConfigurationSetting",
                     new Type[] { typeof(string), typeof(string) });
@@ -135,7 +135,7 @@ namespace AzureToolkit.Moles
             {
                 // The third parameter type, bool, is what keeps this overload apart from the
                 // two-string one.
-                MoleRuntime.SetMolePublicStatic((Delegate)value,
+                MoleRuntime.SetMolePublicStatic(value,
                     typeof(global::AzureToolkit.CloudConfiguration),
                     "GetConfigurationSetting",
                     new Type[] { typeof(string), typeof(string), typeof(bool) });
@@ -156,7 +156,7 @@ namespace AzureToolkit.Moles
             set
             {
                 // All five parameter types have to be listed in order, or the lookup fails.
-                MoleRuntime.SetMoleNonPublicStatic((Delegate)value,
+                MoleRuntime.SetMoleNonPublicStatic(value,
                     typeof(global::AzureToolkit.CloudConfiguration),
                     "GetIntValue",
                     new Type[] { typeof(global::System.Collections.Specialized.NameValueCollection), typeof(string), typeof(int), typeof(bool), typeof(int) });
@@ -177,7 +177,7 @@ namespace AzureToolkit.Moles
             set
             {
                 // The setter binds GetStorageAccount through its single string parameter.
-                MoleRuntime.SetMolePublicStatic((Delegate)value,
+                MoleRuntime.SetMolePublicStatic(value,
                     typeof(global::AzureToolkit.CloudConfiguration),
                     "GetStorageAccount",
                     new Type[] { typeof(string) });
@@ -199,7 +199,7 @@ namespace AzureToolkit.Moles
             {
                 // This binding separates GetStringValue from GetStringValueWithGlobalDefault,
                 // which has one more string parameter.
-                MoleRuntime.SetMoleNonPublicStatic((Delegate)value,
+                MoleRuntime.SetMoleNonPublicStatic(value,
                     typeof(global::AzureToolkit.CloudConfiguration),
                     "GetStringValue",
                     new Type[] { typeof(global::System.Collections.Specialized.NameValueCollection), typeof(string), typeof(string), typeof(bool) });
@@ -221,7 +221,7 @@ namespace AzureToolkit.Moles
             {
                 // Five parameter types are listed, three of them strings. Their order decides the
                 // match.
-                MoleRuntime.SetMoleNonPublicStatic((Delegate)value,
+                MoleRuntime.SetMoleNonPublicStatic(value,
                     typeof(global::AzureToolkit.CloudConfiguration),
                     "GetStringValueWithGlobalDefault",
                     new Type[] { typeof(global::System.Collections.Specialized.NameValueCollection), typeof(string), typeof(string), typeof(string), typeof(bool) });
@@ -243,7 +243,7 @@ namespace AzureToolkit.Moles
             {
                 // Replacing this method with a no-op delegate skips whatever setup the real method
                 // does.
-                MoleRuntime.SetMoleNonPublicStatic((Delegate)value,
+                MoleRuntime.SetMoleNonPublicStatic(value,
                     typeof(global::AzureToolkit.CloudConfiguration),
                     "SetConfigurationSettingPublisher",
                     new Type[] {});
@@ -263,7 +263,7 @@ namespace AzureToolkit.Moles
             set
             {
                 // This detour replaces TryGetAppSetting with the test delegate for the whole type.
-                MoleRuntime.SetMoleNonPublicStatic((Delegate)value,
+                MoleRuntime.SetMoleNonPublicStatic(value,
                     typeof(global::AzureToolkit.CloudConfiguration),
                     "TryGetAppSetting",
                     new Type[] { typeof(string) });
@@ -285,7 +285,7 @@ namespace AzureToolkit.Moles
             {
                 // This detour replaces TryGetConfigurationSetting with the test delegate for the
                 // whole type.
-                MoleRuntime.SetMoleNonPublicStatic((Delegate)value,
+                MoleRuntime.SetMoleNonPublicStatic(value,
                     typeof(global::AzureToolkit.CloudConfiguration),
                     "TryGetConfigurationSetting",
                     new Type[] { typeof(string) });
@@ -307,7 +307,7 @@ namespace AzureToolkit.Moles
             {
                 // The delegate gets the key and the setter callback, matching the member's string
                 // and Func<string, bool> parameters.
-                MoleRuntime.SetMoleNonPublicStatic((Delegate)value,
+                MoleRuntime.SetMoleNonPublicStatic(value,
                     typeof(global::AzureToolkit.CloudConfiguration),
                     "<SetConfigurationSettingPublisher>b__0",
                     new Type[] { typeof(string), typeof(global::System.Func<string, bool>) });

@@ -68,7 +68,7 @@ namespace AzureToolkit.Moles
             {
                 // The delegate receives the DateTime the extension was called on and returns the
                 // string used in its place.
-                MoleRuntime.SetMolePublicStatic((Delegate)value,
+                MoleRuntime.SetMolePublicStatic(value,
                     typeof(global::AzureToolkit.DateTimeExtensions),
                     "GetFormatedTicks",
                     new Type[] { typeof(global::System.DateTime) });
@@ -89,7 +89,7 @@ namespace AzureToolkit.Moles
             {
                 // The setter binds through the single DateTime parameter, so the delegate replaces
                 // every call to this method type-wide.
-                MoleRuntime.SetMolePublicStatic((Delegate)value,
+                MoleRuntime.SetMolePublicStatic(value,
                     typeof(global::AzureToolkit.DateTimeExtensions),
                     "GetFormattedInvertedTicks",
                     new Type[] { typeof(global::System.DateTime) });

@@ -81,7 +81,7 @@ namespace AzureToolkit.Moles
             {
                 // The empty Type array picks the parameterless getter. Any other array would look
                 // for an overload that this property does not have.
-                global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMolePublicInstance(global::Microsoft.Moles.Framework.MolesExtensions.UnCurry<global::AzureToolkit.EntitiesBlobContainer<T>, global::Newtonsoft.Json.JsonSerializerSettings>(value), typeof(global::AzureToolkit.EntitiesBlobContainer<T>), (object)base.Instance, "get_SerializerSettings", new global::System.Type[0]);
+                global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMolePublicInstance(global::Microsoft.Moles.Framework.MolesExtensions.UnCurry<global::AzureToolkit.EntitiesBlobContainer<T>, global::Newtonsoft.Json.JsonSerializerSettings>(value), typeof(global::AzureToolkit.EntitiesBlobContainer<T>), base.Instance, "get_SerializerSettings", new global::System.Type[0]);
             }
         }
 
@@ -94,14 +94,12 @@ namespace AzureToolkit.Moles
             [global::Microsoft.Moles.Framework.Moles.MoleMethodAttribute("set_SerializerSettings", global::Microsoft.Moles.Framework.Moles.MoleBindingFlags.Public | global::Microsoft.Moles.Framework.Moles.MoleBindingFlags.Instance)]
             set
             {
-                // UnCurry turns the one-argument delegate into a two-argument form. The cast fixes
-                // that form to the container-first action the runtime expects for an instance
-                // method.
-                global::Microsoft.Moles.Framework.MolesDelegates.Action<global::AzureToolkit.EntitiesBlobContainer<T>, global::Newtonsoft.Json.JsonSerializerSettings> eDelegate0 = (global::Microsoft.Moles.Framework.MolesDelegates.Action<global::AzureToolkit.EntitiesBlobContainer<T>, global::Newtonsoft.Json.JsonSerializerSettings>)global::Microsoft.Moles.Framework.MolesExtensions.UnCurry<global::AzureToolkit.EntitiesBlobContainer<T>, global::Newtonsoft.Json.JsonSerializerSettings>(value);
+                // UnCurry turns the one-argument delegate into the container-first action the
+                // runtime expects for an instance method.
                 // The Type array must list exactly one JsonSerializerSettings. That is the
                 // setter's parameter list, and it separates the setter from the getter, which
                 // takes nothing.
-                global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMolePublicInstance(eDelegate0, typeof(global::AzureToolkit.EntitiesBlobContainer<T>), (object)base.Instance, "set_SerializerSettings", new global::System.Type[] {
+                global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMolePublicInstance(global::Microsoft.Moles.Framework.MolesExtensions.UnCurry<global::AzureToolkit.EntitiesBlobContainer<T>, global::Newtonsoft.Json.JsonSerializerSettings>(value), typeof(global::AzureToolkit.EntitiesBlobContainer<T>), base.Instance, "set_SerializerSettings", new global::System.Type[] {
                         typeof(global::Newtonsoft.Json.JsonSerializerSettings)});
             }
         }
@@ -116,11 +114,10 @@ namespace AzureToolkit.Moles
             [global::Microsoft.Moles.Framework.Moles.MoleMethodAttribute(".ctor", global::Microsoft.Moles.Framework.Moles.MoleBindingFlags.Public | global::Microsoft.Moles.Framework.Moles.MoleBindingFlags.Instance)]
             set
             {
-                global::Microsoft.Moles.Framework.MolesDelegates.Action<global::AzureToolkit.EntitiesBlobContainer<T>, global::Microsoft.WindowsAzure.CloudStorageAccount> eDelegate0 = (global::Microsoft.Moles.Framework.MolesDelegates.Action<global::AzureToolkit.EntitiesBlobContainer<T>, global::Microsoft.WindowsAzure.CloudStorageAccount>)value;
                 // A null instance makes this a type-wide replacement of the one-argument
                 // constructor. It applies to every container of this T that is built after this
                 // assignment.
-                global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMolePublicInstance(eDelegate0, typeof(global::AzureToolkit.EntitiesBlobContainer<T>), (object)null, ".ctor", new global::System.Type[] {
+                global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMolePublicInstance(value, typeof(global::AzureToolkit.EntitiesBlobContainer<T>), null, ".ctor", new global::System.Type[] {
                         typeof(global::Microsoft.WindowsAzure.CloudStorageAccount)});
             }
         }
@@ -134,10 +131,9 @@ namespace AzureToolkit.Moles
             [global::Microsoft.Moles.Framework.Moles.MoleMethodAttribute(".ctor", global::Microsoft.Moles.Framework.Moles.MoleBindingFlags.Public | global::Microsoft.Moles.Framework.Moles.MoleBindingFlags.Instance)]
             set
             {
-                global::Microsoft.Moles.Framework.MolesDelegates.Action<global::AzureToolkit.EntitiesBlobContainer<T>, global::Microsoft.WindowsAzure.CloudStorageAccount, string> eDelegate0 = (global::Microsoft.Moles.Framework.MolesDelegates.Action<global::AzureToolkit.EntitiesBlobContainer<T>, global::Microsoft.WindowsAzure.CloudStorageAccount, string>)value;
                 // The order of the Type array matters. Swapping the two entries would look for a
                 // constructor with a string first, which this type does not declare.
-                global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMolePublicInstance(eDelegate0, typeof(global::AzureToolkit.EntitiesBlobContainer<T>), (object)null, ".ctor", new global::System.Type[] {
+                global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMolePublicInstance(value, typeof(global::AzureToolkit.EntitiesBlobContainer<T>), null, ".ctor", new global::System.Type[] {
                         typeof(global::Microsoft.WindowsAzure.CloudStorageAccount),
                         typeof(string)});
             }
@@ -153,8 +149,7 @@ namespace AzureToolkit.Moles
             [global::Microsoft.Moles.Framework.Moles.MoleMethodAttribute(".ctor", global::Microsoft.Moles.Framework.Moles.MoleBindingFlags.Public | global::Microsoft.Moles.Framework.Moles.MoleBindingFlags.Instance)]
             set
             {
-                global::Microsoft.Moles.Framework.MolesDelegates.Action<global::AzureToolkit.EntitiesBlobContainer<T>, global::Microsoft.WindowsAzure.CloudStorageAccount, string, global::Microsoft.WindowsAzure.StorageClient.BlobContainerPermissions> eDelegate0 = (global::Microsoft.Moles.Framework.MolesDelegates.Action<global::AzureToolkit.EntitiesBlobContainer<T>, global::Microsoft.WindowsAzure.CloudStorageAccount, string, global::Microsoft.WindowsAzure.StorageClient.BlobContainerPermissions>)value;
-                global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMolePublicInstance(eDelegate0, typeof(global::AzureToolkit.EntitiesBlobContainer<T>), (object)null, ".ctor", new global::System.Type[] {
+                global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMolePublicInstance(value, typeof(global::AzureToolkit.EntitiesBlobContainer<T>), null, ".ctor", new global::System.Type[] {
                         typeof(global::Microsoft.WindowsAzure.CloudStorageAccount),
                         typeof(string),
                         typeof(global::Microsoft.WindowsAzure.StorageClient.BlobContainerPermissions)});
@@ -171,10 +166,9 @@ namespace AzureToolkit.Moles
             [global::Microsoft.Moles.Framework.Moles.MoleMethodAttribute("ReleaseLease", global::Microsoft.Moles.Framework.Moles.MoleBindingFlags.Instance | global::Microsoft.Moles.Framework.Moles.MoleBindingFlags.NonPublic)]
             set
             {
-                global::Microsoft.Moles.Framework.MolesDelegates.Action<global::AzureToolkit.EntitiesBlobContainer<T>, string, string> eDelegate0 = (global::Microsoft.Moles.Framework.MolesDelegates.Action<global::AzureToolkit.EntitiesBlobContainer<T>, string, string>)global::Microsoft.Moles.Framework.MolesExtensions.UnCurry<global::AzureToolkit.EntitiesBlobContainer<T>, string, string>(value);
                 // SetMoleNonPublicInstance is the counterpart of SetMolePublicInstance for hidden
                 // members. It uses the same arguments, so only the visibility differs.
-                global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMoleNonPublicInstance(eDelegate0, typeof(global::AzureToolkit.EntitiesBlobContainer<T>), (object)base.Instance, "ReleaseLease", new global::System.Type[] {
+                global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMoleNonPublicInstance(global::Microsoft.Moles.Framework.MolesExtensions.UnCurry<global::AzureToolkit.EntitiesBlobContainer<T>, string, string>(value), typeof(global::AzureToolkit.EntitiesBlobContainer<T>), base.Instance, "ReleaseLease", new global::System.Type[] {
                         typeof(string),
                         typeof(string)});
             }
@@ -190,8 +184,7 @@ namespace AzureToolkit.Moles
             [global::Microsoft.Moles.Framework.Moles.MoleMethodAttribute("AquireLease", global::Microsoft.Moles.Framework.Moles.MoleBindingFlags.Instance | global::Microsoft.Moles.Framework.Moles.MoleBindingFlags.NonPublic)]
             set
             {
-                global::Microsoft.Moles.Framework.MolesDelegates.Func<global::AzureToolkit.EntitiesBlobContainer<T>, string, string> eDelegate0 = (global::Microsoft.Moles.Framework.MolesDelegates.Func<global::AzureToolkit.EntitiesBlobContainer<T>, string, string>)global::Microsoft.Moles.Framework.MolesExtensions.UnCurry<global::AzureToolkit.EntitiesBlobContainer<T>, string, string>(value);
-                global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMoleNonPublicInstance(eDelegate0, typeof(global::AzureToolkit.EntitiesBlobContainer<T>), (object)base.Instance, "AquireLease", new global::System.Type[] {
+                global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMoleNonPublicInstance(global::Microsoft.Moles.Framework.MolesExtensions.UnCurry<global::AzureToolkit.EntitiesBlobContainer<T>, string, string>(value), typeof(global::AzureToolkit.EntitiesBlobContainer<T>), base.Instance, "AquireLease", new global::System.Type[] {
                         typeof(string)});
             }
         }
@@ -205,8 +198,7 @@ namespace AzureToolkit.Moles
             [global::Microsoft.Moles.Framework.Moles.MoleMethodAttribute("RenewLease", global::Microsoft.Moles.Framework.Moles.MoleBindingFlags.Instance | global::Microsoft.Moles.Framework.Moles.MoleBindingFlags.NonPublic)]
             set
             {
-                global::Microsoft.Moles.Framework.MolesDelegates.Action<global::AzureToolkit.EntitiesBlobContainer<T>, string, string> eDelegate0 = (global::Microsoft.Moles.Framework.MolesDelegates.Action<global::AzureToolkit.EntitiesBlobContainer<T>, string, string>)global::Microsoft.Moles.Framework.MolesExtensions.UnCurry<global::AzureToolkit.EntitiesBlobContainer<T>, string, string>(value);
-                global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMoleNonPublicInstance(eDelegate0, typeof(global::AzureToolkit.EntitiesBlobContainer<T>), (object)base.Instance, "RenewLease", new global::System.Type[] {
+                global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMoleNonPublicInstance(global::Microsoft.Moles.Framework.MolesExtensions.UnCurry<global::AzureToolkit.EntitiesBlobContainer<T>, string, string>(value), typeof(global::AzureToolkit.EntitiesBlobContainer<T>), base.Instance, "RenewLease", new global::System.Type[] {
                         typeof(string),
                         typeof(string)});
             }
@@ -221,8 +213,7 @@ namespace AzureToolkit.Moles
             [global::Microsoft.Moles.Framework.Moles.MoleMethodAttribute("BreakLease", global::Microsoft.Moles.Framework.Moles.MoleBindingFlags.Instance | global::Microsoft.Moles.Framework.Moles.MoleBindingFlags.NonPublic)]
             set
             {
-                global::Microsoft.Moles.Framework.MolesDelegates.Action<global::AzureToolkit.EntitiesBlobContainer<T>, string, string> eDelegate0 = (global::Microsoft.Moles.Framework.MolesDelegates.Action<global::AzureToolkit.EntitiesBlobContainer<T>, string, string>)global::Microsoft.Moles.Framework.MolesExtensions.UnCurry<global::AzureToolkit.EntitiesBlobContainer<T>, string, string>(value);
-                global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMoleNonPublicInstance(eDelegate0, typeof(global::AzureToolkit.EntitiesBlobContainer<T>), (object)base.Instance, "BreakLease", new global::System.Type[] {
+                global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMoleNonPublicInstance(global::Microsoft.Moles.Framework.MolesExtensions.UnCurry<global::AzureToolkit.EntitiesBlobContainer<T>, string, string>(value), typeof(global::AzureToolkit.EntitiesBlobContainer<T>), base.Instance, "BreakLease", new global::System.Type[] {
                         typeof(string),
                         typeof(string)});
             }
@@ -239,7 +230,7 @@ namespace AzureToolkit.Moles
             {
                 // UnCurry on a parameterless action produces a delegate that takes only the
                 // container. The empty Type array matches the method's empty parameter list.
-                global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMolePublicInstance(global::Microsoft.Moles.Framework.MolesExtensions.UnCurry<global::AzureToolkit.EntitiesBlobContainer<T>>(value), typeof(global::AzureToolkit.EntitiesBlobContainer<T>), (object)base.Instance, "DeleteContainer", new global::System.Type[0]);
+                global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMolePublicInstance(global::Microsoft.Moles.Framework.MolesExtensions.UnCurry<global::AzureToolkit.EntitiesBlobContainer<T>>(value), typeof(global::AzureToolkit.EntitiesBlobContainer<T>), base.Instance, "DeleteContainer", new global::System.Type[0]);
             }
         }
 
@@ -253,8 +244,7 @@ namespace AzureToolkit.Moles
             [global::Microsoft.Moles.Framework.Moles.MoleMethodAttribute("<GetAll>b__4", global::Microsoft.Moles.Framework.Moles.MoleBindingFlags.Instance | global::Microsoft.Moles.Framework.Moles.MoleBindingFlags.NonPublic)]
             set
             {
-                global::Microsoft.Moles.Framework.MolesDelegates.Func<global::AzureToolkit.EntitiesBlobContainer<T>, global::Microsoft.WindowsAzure.StorageClient.IListBlobItem, T> eDelegate0 = (global::Microsoft.Moles.Framework.MolesDelegates.Func<global::AzureToolkit.EntitiesBlobContainer<T>, global::Microsoft.WindowsAzure.StorageClient.IListBlobItem, T>)global::Microsoft.Moles.Framework.MolesExtensions.UnCurry<global::AzureToolkit.EntitiesBlobContainer<T>, global::Microsoft.WindowsAzure.StorageClient.IListBlobItem, T>(value);
-                global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMoleNonPublicInstance(eDelegate0, typeof(global::AzureToolkit.EntitiesBlobContainer<T>), (object)base.Instance, "<GetAll>b__4", new global::System.Type[] {
+                global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMoleNonPublicInstance(global::Microsoft.Moles.Framework.MolesExtensions.UnCurry<global::AzureToolkit.EntitiesBlobContainer<T>, global::Microsoft.WindowsAzure.StorageClient.IListBlobItem, T>(value), typeof(global::AzureToolkit.EntitiesBlobContainer<T>), base.Instance, "<GetAll>b__4", new global::System.Type[] {
                         typeof(global::Microsoft.WindowsAzure.StorageClient.IListBlobItem)});
             }
         }
@@ -268,10 +258,9 @@ namespace AzureToolkit.Moles
             [global::Microsoft.Moles.Framework.Moles.MoleMethodAttribute("<SaveAsync>b__2", global::Microsoft.Moles.Framework.Moles.MoleBindingFlags.Static | global::Microsoft.Moles.Framework.Moles.MoleBindingFlags.NonPublic)]
             set
             {
-                global::Microsoft.Moles.Framework.MolesDelegates.Action<global::System.IAsyncResult> eDelegate0 = value;
                 // The delegate is passed on as a plain Delegate together with the single
                 // IAsyncResult parameter type. A static registration needs no instance argument.
-                global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMoleNonPublicStatic((global::System.Delegate)eDelegate0, typeof(global::AzureToolkit.EntitiesBlobContainer<T>), "<SaveAsync>b__2", new global::System.Type[] {
+                global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMoleNonPublicStatic(value, typeof(global::AzureToolkit.EntitiesBlobContainer<T>), "<SaveAsync>b__2", new global::System.Type[] {
                         typeof(global::System.IAsyncResult)});
             }
         }
@@ -285,8 +274,7 @@ namespace AzureToolkit.Moles
             [global::Microsoft.Moles.Framework.Moles.MoleMethodAttribute("Delete", global::Microsoft.Moles.Framework.Moles.MoleBindingFlags.Instance | global::Microsoft.Moles.Framework.Moles.MoleBindingFlags.Public)]
             set
             {
-                global::Microsoft.Moles.Framework.MolesDelegates.Action<global::AzureToolkit.EntitiesBlobContainer<T>, string> eDelegate0 = (global::Microsoft.Moles.Framework.MolesDelegates.Action<global::AzureToolkit.EntitiesBlobContainer<T>, string>)global::Microsoft.Moles.Framework.MolesExtensions.UnCurry<global::AzureToolkit.EntitiesBlobContainer<T>, string>(value);
-                global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMolePublicInstance(eDelegate0, typeof(global::AzureToolkit.EntitiesBlobContainer<T>), (object)base.Instance, "Delete", new global::System.Type[] {
+                global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMolePublicInstance(global::Microsoft.Moles.Framework.MolesExtensions.UnCurry<global::AzureToolkit.EntitiesBlobContainer<T>, string>(value), typeof(global::AzureToolkit.EntitiesBlobContainer<T>), base.Instance, "Delete", new global::System.Type[] {
                         typeof(string)});
             }
         }
@@ -300,7 +288,7 @@ namespace AzureToolkit.Moles
             [global::Microsoft.Moles.Framework.Moles.MoleMethodAttribute("EnsureExist", global::Microsoft.Moles.Framework.Moles.MoleBindingFlags.Instance | global::Microsoft.Moles.Framework.Moles.MoleBindingFlags.Public)]
             set
             {
-                global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMolePublicInstance(global::Microsoft.Moles.Framework.MolesExtensions.UnCurry<global::AzureToolkit.EntitiesBlobContainer<T>>(value), typeof(global::AzureToolkit.EntitiesBlobContainer<T>), (object)base.Instance, "EnsureExist", new global::System.Type[0]);
+                global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMolePublicInstance(global::Microsoft.Moles.Framework.MolesExtensions.UnCurry<global::AzureToolkit.EntitiesBlobContainer<T>>(value), typeof(global::AzureToolkit.EntitiesBlobContainer<T>), base.Instance, "EnsureExist", new global::System.Type[0]);
             }
         }
 
@@ -313,7 +301,7 @@ namespace AzureToolkit.Moles
             [global::Microsoft.Moles.Framework.Moles.MoleMethodAttribute("GetAll", global::Microsoft.Moles.Framework.Moles.MoleBindingFlags.Instance | global::Microsoft.Moles.Framework.Moles.MoleBindingFlags.Public)]
             set
             {
-                global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMolePublicInstance(global::Microsoft.Moles.Framework.MolesExtensions.UnCurry<global::AzureToolkit.EntitiesBlobContainer<T>, global::System.Collections.Generic.IEnumerable<T>>(value), typeof(global::AzureToolkit.EntitiesBlobContainer<T>), (object)base.Instance, "GetAll", new global::System.Type[0]);
+                global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMolePublicInstance(global::Microsoft.Moles.Framework.MolesExtensions.UnCurry<global::AzureToolkit.EntitiesBlobContainer<T>, global::System.Collections.Generic.IEnumerable<T>>(value), typeof(global::AzureToolkit.EntitiesBlobContainer<T>), base.Instance, "GetAll", new global::System.Type[0]);
             }
         }
 
@@ -326,8 +314,7 @@ namespace AzureToolkit.Moles
             [global::Microsoft.Moles.Framework.Moles.MoleMethodAttribute("Get", global::Microsoft.Moles.Framework.Moles.MoleBindingFlags.Instance | global::Microsoft.Moles.Framework.Moles.MoleBindingFlags.Public)]
             set
             {
-                global::Microsoft.Moles.Framework.MolesDelegates.Func<global::AzureToolkit.EntitiesBlobContainer<T>, string, T> eDelegate0 = (global::Microsoft.Moles.Framework.MolesDelegates.Func<global::AzureToolkit.EntitiesBlobContainer<T>, string, T>)global::Microsoft.Moles.Framework.MolesExtensions.UnCurry<global::AzureToolkit.EntitiesBlobContainer<T>, string, T>(value);
-                global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMolePublicInstance(eDelegate0, typeof(global::AzureToolkit.EntitiesBlobContainer<T>), (object)base.Instance, "Get", new global::System.Type[] {
+                global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMolePublicInstance(global::Microsoft.Moles.Framework.MolesExtensions.UnCurry<global::AzureToolkit.EntitiesBlobContainer<T>, string, T>(value), typeof(global::AzureToolkit.EntitiesBlobContainer<T>), base.Instance, "Get", new global::System.Type[] {
                         typeof(string)});
             }
         }
@@ -341,8 +328,7 @@ namespace AzureToolkit.Moles
             [global::Microsoft.Moles.Framework.Moles.MoleMethodAttribute("GetUri", global::Microsoft.Moles.Framework.Moles.MoleBindingFlags.Instance | global::Microsoft.Moles.Framework.Moles.MoleBindingFlags.Public)]
             set
             {
-                global::Microsoft.Moles.Framework.MolesDelegates.Func<global::AzureToolkit.EntitiesBlobContainer<T>, string, global::System.Uri> eDelegate0 = (global::Microsoft.Moles.Framework.MolesDelegates.Func<global::AzureToolkit.EntitiesBlobContainer<T>, string, global::System.Uri>)global::Microsoft.Moles.Framework.MolesExtensions.UnCurry<global::AzureToolkit.EntitiesBlobContainer<T>, string, global::System.Uri>(value);
-                global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMolePublicInstance(eDelegate0, typeof(global::AzureToolkit.EntitiesBlobContainer<T>), (object)base.Instance, "GetUri", new global::System.Type[] {
+                global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMolePublicInstance(global::Microsoft.Moles.Framework.MolesExtensions.UnCurry<global::AzureToolkit.EntitiesBlobContainer<T>, string, global::System.Uri>(value), typeof(global::AzureToolkit.EntitiesBlobContainer<T>), base.Instance, "GetUri", new global::System.Type[] {
                         typeof(string)});
             }
         }
@@ -356,8 +342,7 @@ namespace AzureToolkit.Moles
             [global::Microsoft.Moles.Framework.Moles.MoleMethodAttribute("SaveAsync", global::Microsoft.Moles.Framework.Moles.MoleBindingFlags.Instance | global::Microsoft.Moles.Framework.Moles.MoleBindingFlags.Public)]
             set
             {
-                global::Microsoft.Moles.Framework.MolesDelegates.Action<global::AzureToolkit.EntitiesBlobContainer<T>, string, T> eDelegate0 = (global::Microsoft.Moles.Framework.MolesDelegates.Action<global::AzureToolkit.EntitiesBlobContainer<T>, string, T>)global::Microsoft.Moles.Framework.MolesExtensions.UnCurry<global::AzureToolkit.EntitiesBlobContainer<T>, string, T>(value);
-                global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMolePublicInstance(eDelegate0, typeof(global::AzureToolkit.EntitiesBlobContainer<T>), (object)base.Instance, "SaveAsync", new global::System.Type[] {
+                global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMolePublicInstance(global::Microsoft.Moles.Framework.MolesExtensions.UnCurry<global::AzureToolkit.EntitiesBlobContainer<T>, string, T>(value), typeof(global::AzureToolkit.EntitiesBlobContainer<T>), base.Instance, "SaveAsync", new global::System.Type[] {
                         typeof(string),
                         typeof(T)});
             }
@@ -372,11 +357,10 @@ namespace AzureToolkit.Moles
             [global::Microsoft.Moles.Framework.Moles.MoleMethodAttribute("Save", global::Microsoft.Moles.Framework.Moles.MoleBindingFlags.Instance | global::Microsoft.Moles.Framework.Moles.MoleBindingFlags.NonPublic)]
             set
             {
-                global::Microsoft.Moles.Framework.MolesDelegates.Action<global::AzureToolkit.EntitiesBlobContainer<T>, string, T, string> eDelegate0 = (global::Microsoft.Moles.Framework.MolesDelegates.Action<global::AzureToolkit.EntitiesBlobContainer<T>, string, T, string>)global::Microsoft.Moles.Framework.MolesExtensions.UnCurry<global::AzureToolkit.EntitiesBlobContainer<T>, string, T, string>(value);
                 // The three-entry Type array, together with the NonPublic flag, picks this
                 // overload. Dropping the last string would point the registration at the public
                 // overload instead.
-                global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMoleNonPublicInstance(eDelegate0, typeof(global::AzureToolkit.EntitiesBlobContainer<T>), (object)base.Instance, "Save", new global::System.Type[] {
+                global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMoleNonPublicInstance(global::Microsoft.Moles.Framework.MolesExtensions.UnCurry<global::AzureToolkit.EntitiesBlobContainer<T>, string, T, string>(value), typeof(global::AzureToolkit.EntitiesBlobContainer<T>), base.Instance, "Save", new global::System.Type[] {
                         typeof(string),
                         typeof(T),
                         typeof(string)});
@@ -392,8 +376,7 @@ namespace AzureToolkit.Moles
             [global::Microsoft.Moles.Framework.Moles.MoleMethodAttribute("Save", global::Microsoft.Moles.Framework.Moles.MoleBindingFlags.Instance | global::Microsoft.Moles.Framework.Moles.MoleBindingFlags.Public)]
             set
             {
-                global::Microsoft.Moles.Framework.MolesDelegates.Action<global::AzureToolkit.EntitiesBlobContainer<T>, string, T> eDelegate0 = (global::Microsoft.Moles.Framework.MolesDelegates.Action<global::AzureToolkit.EntitiesBlobContainer<T>, string, T>)global::Microsoft.Moles.Framework.MolesExtensions.UnCurry<global::AzureToolkit.EntitiesBlobContainer<T>, string, T>(value);
-                global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMolePublicInstance(eDelegate0, typeof(global::AzureToolkit.EntitiesBlobContainer<T>), (object)base.Instance, "Save", new global::System.Type[] {
+                global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMolePublicInstance(global::Microsoft.Moles.Framework.MolesExtensions.UnCurry<global::AzureToolkit.EntitiesBlobContainer<T>, string, T>(value), typeof(global::AzureToolkit.EntitiesBlobContainer<T>), base.Instance, "Save", new global::System.Type[] {
                         typeof(string),
                         typeof(T)});
             }
@@ -411,10 +394,9 @@ namespace AzureToolkit.Moles
                 [global::Microsoft.Moles.Framework.Moles.MoleMethodAttribute("AquireLease", global::Microsoft.Moles.Framework.Moles.MoleBindingFlags.Instance | global::Microsoft.Moles.Framework.Moles.MoleBindingFlags.NonPublic)]
                 set
                 {
-                    global::Microsoft.Moles.Framework.MolesDelegates.Func<global::AzureToolkit.EntitiesBlobContainer<T>, string, string> eDelegate0 = (global::Microsoft.Moles.Framework.MolesDelegates.Func<global::AzureToolkit.EntitiesBlobContainer<T>, string, string>)value;
                     // The null instance is what makes this apply to every container rather than to
                     // one. Apart from that, the call mirrors the instance version.
-                    global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMoleNonPublicInstance(eDelegate0, typeof(global::AzureToolkit.EntitiesBlobContainer<T>), (object)null, "AquireLease", new global::System.Type[] {
+                    global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMoleNonPublicInstance(value, typeof(global::AzureToolkit.EntitiesBlobContainer<T>), null, "AquireLease", new global::System.Type[] {
                             typeof(string)});
                 }
             }
@@ -428,8 +410,7 @@ namespace AzureToolkit.Moles
                 [global::Microsoft.Moles.Framework.Moles.MoleMethodAttribute("BreakLease", global::Microsoft.Moles.Framework.Moles.MoleBindingFlags.Instance | global::Microsoft.Moles.Framework.Moles.MoleBindingFlags.NonPublic)]
                 set
                 {
-                    global::Microsoft.Moles.Framework.MolesDelegates.Action<global::AzureToolkit.EntitiesBlobContainer<T>, string, string> eDelegate0 = (global::Microsoft.Moles.Framework.MolesDelegates.Action<global::AzureToolkit.EntitiesBlobContainer<T>, string, string>)value;
-                    global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMoleNonPublicInstance(eDelegate0, typeof(global::AzureToolkit.EntitiesBlobContainer<T>), (object)null, "BreakLease", new global::System.Type[] {
+                    global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMoleNonPublicInstance(value, typeof(global::AzureToolkit.EntitiesBlobContainer<T>), null, "BreakLease", new global::System.Type[] {
                             typeof(string),
                             typeof(string)});
                 }
@@ -444,8 +425,7 @@ namespace AzureToolkit.Moles
                 [global::Microsoft.Moles.Framework.Moles.MoleMethodAttribute("DeleteContainer", global::Microsoft.Moles.Framework.Moles.MoleBindingFlags.Instance | global::Microsoft.Moles.Framework.Moles.MoleBindingFlags.Public)]
                 set
                 {
-                    global::Microsoft.Moles.Framework.MolesDelegates.Action<global::AzureToolkit.EntitiesBlobContainer<T>> eDelegate0 = (global::Microsoft.Moles.Framework.MolesDelegates.Action<global::AzureToolkit.EntitiesBlobContainer<T>>)value;
-                    global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMolePublicInstance(eDelegate0, typeof(global::AzureToolkit.EntitiesBlobContainer<T>), (object)null, "DeleteContainer", new global::System.Type[0]);
+                    global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMolePublicInstance(value, typeof(global::AzureToolkit.EntitiesBlobContainer<T>), null, "DeleteContainer", new global::System.Type[0]);
                 }
             }
 
@@ -458,8 +438,7 @@ namespace AzureToolkit.Moles
                 [global::Microsoft.Moles.Framework.Moles.MoleMethodAttribute("<GetAll>b__4", global::Microsoft.Moles.Framework.Moles.MoleBindingFlags.Instance | global::Microsoft.Moles.Framework.Moles.MoleBindingFlags.NonPublic)]
                 set
                 {
-                    global::Microsoft.Moles.Framework.MolesDelegates.Func<global::AzureToolkit.EntitiesBlobContainer<T>, global::Microsoft.WindowsAzure.StorageClient.IListBlobItem, T> eDelegate0 = (global::Microsoft.Moles.Framework.MolesDelegates.Func<global::AzureToolkit.EntitiesBlobContainer<T>, global::Microsoft.WindowsAzure.StorageClient.IListBlobItem, T>)value;
-                    global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMoleNonPublicInstance(eDelegate0, typeof(global::AzureToolkit.EntitiesBlobContainer<T>), (object)null, "<GetAll>b__4", new global::System.Type[] {
+                    global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMoleNonPublicInstance(value, typeof(global::AzureToolkit.EntitiesBlobContainer<T>), null, "<GetAll>b__4", new global::System.Type[] {
                             typeof(global::Microsoft.WindowsAzure.StorageClient.IListBlobItem)});
                 }
             }
@@ -473,8 +452,7 @@ namespace AzureToolkit.Moles
                 [global::Microsoft.Moles.Framework.Moles.MoleMethodAttribute("EnsureExist", global::Microsoft.Moles.Framework.Moles.MoleBindingFlags.Instance | global::Microsoft.Moles.Framework.Moles.MoleBindingFlags.Public)]
                 set
                 {
-                    global::Microsoft.Moles.Framework.MolesDelegates.Action<global::AzureToolkit.EntitiesBlobContainer<T>> eDelegate0 = (global::Microsoft.Moles.Framework.MolesDelegates.Action<global::AzureToolkit.EntitiesBlobContainer<T>>)value;
-                    global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMolePublicInstance(eDelegate0, typeof(global::AzureToolkit.EntitiesBlobContainer<T>), (object)null, "EnsureExist", new global::System.Type[0]);
+                    global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMolePublicInstance(value, typeof(global::AzureToolkit.EntitiesBlobContainer<T>), null, "EnsureExist", new global::System.Type[0]);
                 }
             }
 
@@ -487,8 +465,7 @@ namespace AzureToolkit.Moles
                 [global::Microsoft.Moles.Framework.Moles.MoleMethodAttribute("GetAll", global::Microsoft.Moles.Framework.Moles.MoleBindingFlags.Instance | global::Microsoft.Moles.Framework.Moles.MoleBindingFlags.Public)]
                 set
                 {
-                    global::Microsoft.Moles.Framework.MolesDelegates.Func<global::AzureToolkit.EntitiesBlobContainer<T>, System.Collections.Generic.IEnumerable<T>> eDelegate0 = (global::Microsoft.Moles.Framework.MolesDelegates.Func<global::AzureToolkit.EntitiesBlobContainer<T>, System.Collections.Generic.IEnumerable<T>>)value;
-                    global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMolePublicInstance(eDelegate0, typeof(global::AzureToolkit.EntitiesBlobContainer<T>), (object)null, "GetAll", new global::System.Type[0]);
+                    global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMolePublicInstance(value, typeof(global::AzureToolkit.EntitiesBlobContainer<T>), null, "GetAll", new global::System.Type[0]);
                 }
             }
 
@@ -501,8 +478,7 @@ namespace AzureToolkit.Moles
                 [global::Microsoft.Moles.Framework.Moles.MoleMethodAttribute("Get", global::Microsoft.Moles.Framework.Moles.MoleBindingFlags.Instance | global::Microsoft.Moles.Framework.Moles.MoleBindingFlags.Public)]
                 set
                 {
-                    global::Microsoft.Moles.Framework.MolesDelegates.Func<global::AzureToolkit.EntitiesBlobContainer<T>, string, T> eDelegate0 = (global::Microsoft.Moles.Framework.MolesDelegates.Func<global::AzureToolkit.EntitiesBlobContainer<T>, string, T>)value;
-                    global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMolePublicInstance(eDelegate0, typeof(global::AzureToolkit.EntitiesBlobContainer<T>), (object)null, "Get", new global::System.Type[] {
+                    global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMolePublicInstance(value, typeof(global::AzureToolkit.EntitiesBlobContainer<T>), null, "Get", new global::System.Type[] {
                             typeof(string)});
                 }
             }
@@ -515,8 +491,7 @@ namespace AzureToolkit.Moles
                 [global::Microsoft.Moles.Framework.Moles.MoleMethodAttribute("GetUri", global::Microsoft.Moles.Framework.Moles.MoleBindingFlags.Instance | global::Microsoft.Moles.Framework.Moles.MoleBindingFlags.Public)]
                 set
                 {
-                    global::Microsoft.Moles.Framework.MolesDelegates.Func<global::AzureToolkit.EntitiesBlobContainer<T>, string, System.Uri> eDelegate0 = (global::Microsoft.Moles.Framework.MolesDelegates.Func<global::AzureToolkit.EntitiesBlobContainer<T>, string, System.Uri>)value;
-                    global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMolePublicInstance(eDelegate0, typeof(global::AzureToolkit.EntitiesBlobContainer<T>), (object)null, "GetUri", new global::System.Type[] {
+                    global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMolePublicInstance(value, typeof(global::AzureToolkit.EntitiesBlobContainer<T>), null, "GetUri", new global::System.Type[] {
                             typeof(string)});
                 }
             }
@@ -530,8 +505,7 @@ namespace AzureToolkit.Moles
                 [global::Microsoft.Moles.Framework.Moles.MoleMethodAttribute("ReleaseLease", global::Microsoft.Moles.Framework.Moles.MoleBindingFlags.Instance | global::Microsoft.Moles.Framework.Moles.MoleBindingFlags.NonPublic)]
                 set
                 {
-                    global::Microsoft.Moles.Framework.MolesDelegates.Action<global::AzureToolkit.EntitiesBlobContainer<T>, string, string> eDelegate0 = (global::Microsoft.Moles.Framework.MolesDelegates.Action<global::AzureToolkit.EntitiesBlobContainer<T>, string, string>)value;
-                    global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMoleNonPublicInstance(eDelegate0, typeof(global::AzureToolkit.EntitiesBlobContainer<T>), (object)null, "ReleaseLease", new global::System.Type[] {
+                    global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMoleNonPublicInstance(value, typeof(global::AzureToolkit.EntitiesBlobContainer<T>), null, "ReleaseLease", new global::System.Type[] {
                             typeof(string),
                             typeof(string)});
                 }
@@ -545,8 +519,7 @@ namespace AzureToolkit.Moles
                 [global::Microsoft.Moles.Framework.Moles.MoleMethodAttribute("RenewLease", global::Microsoft.Moles.Framework.Moles.MoleBindingFlags.Instance | global::Microsoft.Moles.Framework.Moles.MoleBindingFlags.NonPublic)]
                 set
                 {
-                    global::Microsoft.Moles.Framework.MolesDelegates.Action<global::AzureToolkit.EntitiesBlobContainer<T>, string, string> eDelegate0 = (global::Microsoft.Moles.Framework.MolesDelegates.Action<global::AzureToolkit.EntitiesBlobContainer<T>, string, string>)value;
-                    global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMoleNonPublicInstance(eDelegate0, typeof(global::AzureToolkit.EntitiesBlobContainer<T>), (object)null, "RenewLease", new global::System.Type[] {
+                    global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMoleNonPublicInstance(value, typeof(global::AzureToolkit.EntitiesBlobContainer<T>), null, "RenewLease", new global::System.Type[] {
                             typeof(string),
                             typeof(string)});
                 }
@@ -561,8 +534,7 @@ namespace AzureToolkit.Moles
                 [global::Microsoft.Moles.Framework.Moles.MoleMethodAttribute("SaveAsync", global::Microsoft.Moles.Framework.Moles.MoleBindingFlags.Instance | global::Microsoft.Moles.Framework.Moles.MoleBindingFlags.Public)]
                 set
                 {
-                    global::Microsoft.Moles.Framework.MolesDelegates.Action<global::AzureToolkit.EntitiesBlobContainer<T>, string, T> eDelegate0 = (global::Microsoft.Moles.Framework.MolesDelegates.Action<global::AzureToolkit.EntitiesBlobContainer<T>, string, T>)value;
-                    global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMolePublicInstance(eDelegate0, typeof(global::AzureToolkit.EntitiesBlobContainer<T>), (object)null, "SaveAsync", new global::System.Type[] {
+                    global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMolePublicInstance(value, typeof(global::AzureToolkit.EntitiesBlobContainer<T>), null, "SaveAsync", new global::System.Type[] {
                             typeof(string),
                             typeof(T)});
                 }
@@ -576,8 +548,7 @@ namespace AzureToolkit.Moles
                 [global::Microsoft.Moles.Framework.Moles.MoleMethodAttribute("Save", global::Microsoft.Moles.Framework.Moles.MoleBindingFlags.Instance | global::Microsoft.Moles.Framework.Moles.MoleBindingFlags.Public)]
                 set
                 {
-                    global::Microsoft.Moles.Framework.MolesDelegates.Action<global::AzureToolkit.EntitiesBlobContainer<T>, string, T> eDelegate0 = (global::Microsoft.Moles.Framework.MolesDelegates.Action<global::AzureToolkit.EntitiesBlobContainer<T>, string, T>)value;
-                    global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMolePublicInstance(eDelegate0, typeof(global::AzureToolkit.EntitiesBlobContainer<T>), (object)null, "Save", new global::System.Type[] {
+                    global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMolePublicInstance(value, typeof(global::AzureToolkit.EntitiesBlobContainer<T>), null, "Save", new global::System.Type[] {
                             typeof(string),
                             typeof(T)});
                 }
@@ -592,8 +563,7 @@ namespace AzureToolkit.Moles
                 [global::Microsoft.Moles.Framework.Moles.MoleMethodAttribute("Save", global::Microsoft.Moles.Framework.Moles.MoleBindingFlags.Instance | global::Microsoft.Moles.Framework.Moles.MoleBindingFlags.NonPublic)]
                 set
                 {
-                    global::Microsoft.Moles.Framework.MolesDelegates.Action<global::AzureToolkit.EntitiesBlobContainer<T>, string, T, string> eDelegate0 = (global::Microsoft.Moles.Framework.MolesDelegates.Action<global::AzureToolkit.EntitiesBlobContainer<T>, string, T, string>)value;
-                    global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMoleNonPublicInstance(eDelegate0, typeof(global::AzureToolkit.EntitiesBlobContainer<T>), (object)null, "Save", new global::System.Type[] {
+                    global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMoleNonPublicInstance(value, typeof(global::AzureToolkit.EntitiesBlobContainer<T>), null, "Save", new global::System.Type[] {
                             typeof(string),
                             typeof(T),
                             typeof(string)});
@@ -609,8 +579,7 @@ namespace AzureToolkit.Moles
                 [global::Microsoft.Moles.Framework.Moles.MoleMethodAttribute("get_SerializerSettings", global::Microsoft.Moles.Framework.Moles.MoleBindingFlags.Public | global::Microsoft.Moles.Framework.Moles.MoleBindingFlags.Instance)]
                 set
                 {
-                    global::Microsoft.Moles.Framework.MolesDelegates.Func<global::AzureToolkit.EntitiesBlobContainer<T>, global::Newtonsoft.Json.JsonSerializerSettings> eDelegate0 = (global::Microsoft.Moles.Framework.MolesDelegates.Func<global::AzureToolkit.EntitiesBlobContainer<T>, global::Newtonsoft.Json.JsonSerializerSettings>)value;
-                    global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMolePublicInstance(eDelegate0, typeof(global::AzureToolkit.EntitiesBlobContainer<T>), (object)null, "get_SerializerSettings", new global::System.Type[0]);
+                    global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMolePublicInstance(value, typeof(global::AzureToolkit.EntitiesBlobContainer<T>), null, "get_SerializerSettings", new global::System.Type[0]);
                 }
             }
             
@@ -622,8 +591,7 @@ namespace AzureToolkit.Moles
                 [global::Microsoft.Moles.Framework.Moles.MoleMethodAttribute("Delete", global::Microsoft.Moles.Framework.Moles.MoleBindingFlags.Instance | global::Microsoft.Moles.Framework.Moles.MoleBindingFlags.Public)]
                 set
                 {
-                    global::Microsoft.Moles.Framework.MolesDelegates.Action<global::AzureToolkit.EntitiesBlobContainer<T>, string> eDelegate0 = (global::Microsoft.Moles.Framework.MolesDelegates.Action<global::AzureToolkit.EntitiesBlobContainer<T>, string>)value;
-                    global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMolePublicInstance(eDelegate0, typeof(global::AzureToolkit.EntitiesBlobContainer<T>), (object)null, "Delete", new global::System.Type[] {
+                    global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMolePublicInstance(value, typeof(global::AzureToolkit.EntitiesBlobContainer<T>), null, "Delete", new global::System.Type[] {
                             typeof(string)});
                 }
             }
@@ -637,8 +605,7 @@ namespace AzureToolkit.Moles
                 [global::Microsoft.Moles.Framework.Moles.MoleMethodAttribute("set_SerializerSettings", global::Microsoft.Moles.Framework.Moles.MoleBindingFlags.Public | global::Microsoft.Moles.Framework.Moles.MoleBindingFlags.Instance)]
                 set
                 {
-                    global::Microsoft.Moles.Framework.MolesDelegates.Action<global::AzureToolkit.EntitiesBlobContainer<T>, global::Newtonsoft.Json.JsonSerializerSettings> eDelegate0 = (global::Microsoft.Moles.Framework.MolesDelegates.Action<global::AzureToolkit.EntitiesBlobContainer<T>, global::Newtonsoft.Json.JsonSerializerSettings>)value;
-                    global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMolePublicInstance(eDelegate0, typeof(global::AzureToolkit.EntitiesBlobContainer<T>), (object)null, "set_SerializerSettings", new global::System.Type[] {
+                    global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMolePublicInstance(value, typeof(global::AzureToolkit.EntitiesBlobContainer<T>), null, "set_SerializerSettings", new global::System.Type[] {
                             typeof(global::Newtonsoft.Json.JsonSerializerSettings)});
                 }
             }

@@ -84,19 +84,13 @@ namespace AzureToolkit.Moles {
                 // UnCurry turns the instance-free delegate into one that takes the GenericEntity
                 // first. The runtime can then call it with the receiver, while the test's delegate
                 // ignores it.
-                Microsoft.Moles.Framework.MolesDelegates.Action<GenericEntity, System.String, System.Object> Action = value.UnCurry<GenericEntity, System.String, System.Object>();
-                Type targetType = typeof(GenericEntity);
-                GenericEntity instance = this.Instance;
-                string name = "Add";
                 // Both Add overloads share the name "Add", so this parameter-type array is what
                 // selects the (string, object) overload.
-                Type[] systemTypes = new Type[2] {
-                        typeof(System.String),
-                        typeof(System.Object)
-                    };
                 // Passing this.Instance limits the replacement to the object this mole wraps; the
                 // AllInstances setters pass null instead.
-                MoleRuntime.SetMolePublicInstance((System.Delegate)Action, targetType, (object)instance, name, systemTypes);
+                MoleRuntime.SetMolePublicInstance(value.UnCurry<GenericEntity, System.String, System.Object>(), typeof(GenericEntity), this.Instance, "Add", new Type[] {
+                        typeof(System.String),
+                        typeof(System.Object)});
             }
         }
         
@@ -104,16 +98,10 @@ namespace AzureToolkit.Moles {
         public Microsoft.Moles.Framework.MolesDelegates.Action<System.Collections.Generic.KeyValuePair<string, object>> AddKeyValuePairOfStringObject {
             [MoleMethod("Add", MoleBindingFlags.Public | MoleBindingFlags.Instance)]
             set {
-                Microsoft.Moles.Framework.MolesDelegates.Action<GenericEntity, System.Collections.Generic.KeyValuePair<string, object>> Action = value.UnCurry<GenericEntity, System.Collections.Generic.KeyValuePair<string, object>>();
-                Type targetType = typeof(GenericEntity);
-                GenericEntity instance = this.Instance;
-                string name = "Add";
                 // A single KeyValuePair parameter distinguishes this overload from Add(string,
                 // object), which has the same name.
-                Type[] systemTypes = new Type[1] {
-                        typeof(System.Collections.Generic.KeyValuePair<string, object>)
-                    };
-                MoleRuntime.SetMolePublicInstance((System.Delegate)Action, targetType, (object)instance, name, systemTypes);
+                MoleRuntime.SetMolePublicInstance(value.UnCurry<GenericEntity, System.Collections.Generic.KeyValuePair<string, object>>(), typeof(GenericEntity), this.Instance, "Add", new Type[] {
+                        typeof(System.Collections.Generic.KeyValuePair<string, object>)});
             }
         }
         
@@ -121,11 +109,9 @@ namespace AzureToolkit.Moles {
         public Microsoft.Moles.Framework.MolesDelegates.Action Clear {
             [MoleMethod("Clear", MoleBindingFlags.Public | MoleBindingFlags.Instance)]
             set {
-                string name = "Clear";
-                Type[] systemTypes = new Type[0] {};
                 // An empty type array selects the parameterless Clear. UnCurry adds the receiver,
                 // as in the other per-instance setters.
-                MoleRuntime.SetMolePublicInstance((System.Delegate)value.UnCurry<GenericEntity>(), typeof(GenericEntity), (object)this.Instance, name, systemTypes);
+                MoleRuntime.SetMolePublicInstance(value.UnCurry<GenericEntity>(), typeof(GenericEntity), this.Instance, "Clear", new Type[0]);
             }
         }
         
@@ -135,11 +121,9 @@ namespace AzureToolkit.Moles {
             // constructor only.
             [MoleMethod(".ctor", MoleBindingFlags.Public | MoleBindingFlags.Instance)]
             set {
-                string name = ".ctor";
-                Type[] systemTypes = new Type[0] {};
                 // The constructor is replaced for every new GenericEntity, so no instance is
                 // passed. The delegate receives the object being built.
-                MoleRuntime.SetMolePublicInstance((System.Delegate)value, typeof(GenericEntity), (object)null, name, systemTypes);
+                MoleRuntime.SetMolePublicInstance(value, typeof(GenericEntity), null, ".ctor", new Type[0]);
             }
         }
         
@@ -147,14 +131,8 @@ namespace AzureToolkit.Moles {
         public Microsoft.Moles.Framework.MolesDelegates.Func<string, bool> ContainsKeyString {
             [MoleMethod("ContainsKey", MoleBindingFlags.Public | MoleBindingFlags.Instance)]
             set {
-                Microsoft.Moles.Framework.MolesDelegates.Func<GenericEntity, System.String, System.Boolean> Func = value.UnCurry<GenericEntity, System.String, System.Boolean>();
-                Type targetType = typeof(GenericEntity);
-                GenericEntity instance = this.Instance;
-                string name = "ContainsKey";
-                Type[] systemTypes = new Type[1] {
-                        typeof(System.String)
-                    };
-                MoleRuntime.SetMolePublicInstance((System.Delegate)Func, targetType, (object)instance, name, systemTypes);
+                MoleRuntime.SetMolePublicInstance(value.UnCurry<GenericEntity, System.String, System.Boolean>(), typeof(GenericEntity), this.Instance, "ContainsKey", new Type[] {
+                        typeof(System.String)});
             }
         }
         
@@ -162,14 +140,8 @@ namespace AzureToolkit.Moles {
         public Microsoft.Moles.Framework.MolesDelegates.Func<System.Collections.Generic.KeyValuePair<string, object>, bool> ContainsKeyValuePairOfStringObject {
             [MoleMethod("Contains", MoleBindingFlags.Public | MoleBindingFlags.Instance)]
             set {
-                Microsoft.Moles.Framework.MolesDelegates.Func<GenericEntity, System.Collections.Generic.KeyValuePair<string, object>, System.Boolean> Func = value.UnCurry<GenericEntity, System.Collections.Generic.KeyValuePair<string, object>, System.Boolean>();
-                Type targetType = typeof(GenericEntity);
-                GenericEntity instance = this.Instance;
-                string name = "Contains";
-                Type[] systemTypes = new Type[1] {
-                        typeof(System.Collections.Generic.KeyValuePair<string, object>)
-                    };
-                MoleRuntime.SetMolePublicInstance((System.Delegate)Func, targetType, (object)instance, name, systemTypes);
+                MoleRuntime.SetMolePublicInstance(value.UnCurry<GenericEntity, System.Collections.Generic.KeyValuePair<string, object>, System.Boolean>(), typeof(GenericEntity), this.Instance, "Contains", new Type[] {
+                        typeof(System.Collections.Generic.KeyValuePair<string, object>)});
             }
         }
         
@@ -177,15 +149,9 @@ namespace AzureToolkit.Moles {
         public Microsoft.Moles.Framework.MolesDelegates.Action<System.Collections.Generic.KeyValuePair<string, object>[], int> CopyToKeyValuePairOfStringObjectArrayInt32 {
             [MoleMethod("CopyTo", MoleBindingFlags.Public | MoleBindingFlags.Instance)]
             set {
-                Microsoft.Moles.Framework.MolesDelegates.Action<GenericEntity, System.Collections.Generic.KeyValuePair<string, object>[], int> Action = value.UnCurry<GenericEntity, System.Collections.Generic.KeyValuePair<string, object>[], int>();
-                Type targetType = typeof(GenericEntity);
-                GenericEntity instance = this.Instance;
-                string name = "CopyTo";
-                Type[] systemTypes = new Type[2] {
+                MoleRuntime.SetMolePublicInstance(value.UnCurry<GenericEntity, System.Collections.Generic.KeyValuePair<string, object>[], int>(), typeof(GenericEntity), this.Instance, "CopyTo", new Type[] {
                         typeof(System.Collections.Generic.KeyValuePair<string, object>[]),
-                        typeof(int)
-                    };
-                MoleRuntime.SetMolePublicInstance((System.Delegate)Action, targetType, (object)instance, name, systemTypes);
+                        typeof(int)});
             }
         }
         
@@ -193,11 +159,9 @@ namespace AzureToolkit.Moles {
         public Microsoft.Moles.Framework.MolesDelegates.Func<int> CountGet {
             [MoleMethod("get_Count", MoleBindingFlags.Public | MoleBindingFlags.Instance)]
             set {
-                string name = "get_Count";
-                Type[] systemTypes = new Type[0] {};
                 // Count is a property, so the getter's name "get_Count" is matched, with no
                 // parameters.
-                MoleRuntime.SetMolePublicInstance((System.Delegate)value.UnCurry<GenericEntity, System.Int32>(), typeof(GenericEntity), (object)this.Instance, name, systemTypes);
+                MoleRuntime.SetMolePublicInstance(value.UnCurry<GenericEntity, System.Int32>(), typeof(GenericEntity), this.Instance, "get_Count", new Type[0]);
             }
         }
         
@@ -210,9 +174,7 @@ namespace AzureToolkit.Moles {
         public Microsoft.Moles.Framework.MolesDelegates.Func<System.Collections.Generic.IEnumerator<System.Collections.Generic.KeyValuePair<string, object>>> GetEnumerator {
             [MoleMethod("GetEnumerator", MoleBindingFlags.Public | MoleBindingFlags.Instance)]
             set {
-                string name = "GetEnumerator";
-                Type[] systemTypes = new Type[0] {};
-                MoleRuntime.SetMolePublicInstance((System.Delegate)value.UnCurry<GenericEntity, System.Collections.Generic.IEnumerator<System.Collections.Generic.KeyValuePair<string, object>>>(), typeof(GenericEntity), (object)this.Instance, name, systemTypes);
+                MoleRuntime.SetMolePublicInstance(value.UnCurry<GenericEntity, System.Collections.Generic.IEnumerator<System.Collections.Generic.KeyValuePair<string, object>>>(), typeof(GenericEntity), this.Instance, "GetEnumerator", new Type[0]);
             }
         }
         
@@ -220,9 +182,7 @@ namespace AzureToolkit.Moles {
         public Microsoft.Moles.Framework.MolesDelegates.Func<bool> IsReadOnlyGet {
             [MoleMethod("get_IsReadOnly", MoleBindingFlags.Public | MoleBindingFlags.Instance)]
             set {
-                string name = "get_IsReadOnly";
-                Type[] systemTypes = new Type[0] {};
-                MoleRuntime.SetMolePublicInstance((System.Delegate)value.UnCurry<GenericEntity, System.Boolean>(), typeof(GenericEntity), (object)this.Instance, name, systemTypes);
+                MoleRuntime.SetMolePublicInstance(value.UnCurry<GenericEntity, System.Boolean>(), typeof(GenericEntity), this.Instance, "get_IsReadOnly", new Type[0]);
             }
         }
         
@@ -230,14 +190,8 @@ namespace AzureToolkit.Moles {
         public Microsoft.Moles.Framework.MolesDelegates.Func<string, object> ItemGetString {
             [MoleMethod("get_Item", MoleBindingFlags.Public | MoleBindingFlags.Instance)]
             set {
-                Microsoft.Moles.Framework.MolesDelegates.Func<GenericEntity, System.String, System.Object> Func = value.UnCurry<GenericEntity, System.String, System.Object>();
-                Type targetType = typeof(GenericEntity);
-                GenericEntity instance = this.Instance;
-                string name = "get_Item";
-                Type[] systemTypes = new Type[1] {
-                        typeof(System.String)
-                    };
-                MoleRuntime.SetMolePublicInstance((System.Delegate)Func, targetType, (object)instance, name, systemTypes);
+                MoleRuntime.SetMolePublicInstance(value.UnCurry<GenericEntity, System.String, System.Object>(), typeof(GenericEntity), this.Instance, "get_Item", new Type[] {
+                        typeof(System.String)});
             }
         }
         
@@ -245,15 +199,9 @@ namespace AzureToolkit.Moles {
         public Microsoft.Moles.Framework.MolesDelegates.Action<string, object> ItemSetStringObject {
             [MoleMethod("set_Item", MoleBindingFlags.Public | MoleBindingFlags.Instance)]
             set {
-                Microsoft.Moles.Framework.MolesDelegates.Action<GenericEntity, System.String, System.Object> Action = value.UnCurry<GenericEntity, System.String, System.Object>();
-                Type targetType = typeof(GenericEntity);
-                GenericEntity instance = this.Instance;
-                string name = "set_Item";
-                Type[] systemTypes = new Type[2] {
+                MoleRuntime.SetMolePublicInstance(value.UnCurry<GenericEntity, System.String, System.Object>(), typeof(GenericEntity), this.Instance, "set_Item", new Type[] {
                         typeof(System.String),
-                        typeof(System.Object)
-                    };
-                MoleRuntime.SetMolePublicInstance((System.Delegate)Action, targetType, (object)instance, name, systemTypes);
+                        typeof(System.Object)});
             }
         }
 
@@ -264,17 +212,11 @@ namespace AzureToolkit.Moles {
         public Microsoft.Moles.Framework.MolesDelegates.Func<string, object> ItemSystemCollectionsGenericIDictionarySystemStringSystemObjectgetString {
             [MoleMethod("System.Collections.Generic.IDictionary<System.String,System.Object>.get_Item", MoleBindingFlags.NonPublic | MoleBindingFlags.Instance)]
             set {
-                Microsoft.Moles.Framework.MolesDelegates.Func<GenericEntity, System.String, System.Object> Func = value.UnCurry<GenericEntity, System.String, System.Object>();
-                Type targetType = typeof(GenericEntity);
-                GenericEntity instance = this.Instance;
-                string name = "System.Collections.Generic.IDictionary<System.String,System.Object>.get_Item";
-                Type[] systemTypes = new Type[1] {
-                        typeof(System.String)
-                    };
                 // Explicit interface members are private on GenericEntity, so they are reached
                 // through the non-public path and the interface-qualified name rather than plain
                 // "get_Item".
-                MoleRuntime.SetMoleNonPublicInstance((System.Delegate)Func, targetType, (object)instance, name, systemTypes);
+                MoleRuntime.SetMoleNonPublicInstance(value.UnCurry<GenericEntity, System.String, System.Object>(), typeof(GenericEntity), this.Instance, "System.Collections.Generic.IDictionary<System.String,System.Object>.get_Item", new Type[] {
+                        typeof(System.String)});
             }
         }
 
@@ -285,17 +227,11 @@ namespace AzureToolkit.Moles {
         public Microsoft.Moles.Framework.MolesDelegates.Action<string, object> ItemSystemCollectionsGenericIDictionarySystemStringSystemObjectsetStringObject {
             [MoleMethod("System.Collections.Generic.IDictionary<System.String,System.Object>.set_Item", MoleBindingFlags.NonPublic | MoleBindingFlags.Instance)]
             set {
-                Microsoft.Moles.Framework.MolesDelegates.Action<GenericEntity, System.String, System.Object> Action = value.UnCurry<GenericEntity, System.String, System.Object>();
-                Type targetType = typeof(GenericEntity);
-                GenericEntity instance = this.Instance;
-                string name = "System.Collections.Generic.IDictionary<System.String,System.Object>.set_Item";
-                Type[] systemTypes = new Type[2] {
-                        typeof(System.String),
-                        typeof(System.Object)
-                    };
                 // This goes through the non-public path for the same reason as the explicit
                 // getter: the interface-qualified setter is not a public member.
-                MoleRuntime.SetMoleNonPublicInstance((System.Delegate)Action, targetType, (object)instance, name, systemTypes);
+                MoleRuntime.SetMoleNonPublicInstance(value.UnCurry<GenericEntity, System.String, System.Object>(), typeof(GenericEntity), this.Instance, "System.Collections.Generic.IDictionary<System.String,System.Object>.set_Item", new Type[] {
+                        typeof(System.String),
+                        typeof(System.Object)});
             }
         }
         
@@ -306,9 +242,7 @@ namespace AzureToolkit.Moles {
         public Microsoft.Moles.Framework.MolesDelegates.Func<System.Collections.Generic.ICollection<string>> KeysGet {
             [MoleMethod("get_Keys", MoleBindingFlags.Public | MoleBindingFlags.Instance)]
             set {
-                string name = "get_Keys";
-                Type[] systemTypes = new Type[0] {};
-                MoleRuntime.SetMolePublicInstance((System.Delegate)value.UnCurry<GenericEntity, System.Collections.Generic.ICollection<System.String>>(), typeof(GenericEntity), (object)this.Instance, name, systemTypes);
+                MoleRuntime.SetMolePublicInstance(value.UnCurry<GenericEntity, System.Collections.Generic.ICollection<System.String>>(), typeof(GenericEntity), this.Instance, "get_Keys", new Type[0]);
             }
         }
         
@@ -316,16 +250,10 @@ namespace AzureToolkit.Moles {
         public Microsoft.Moles.Framework.MolesDelegates.Func<System.Collections.Generic.KeyValuePair<string, object>, bool> RemoveKeyValuePairOfStringObject {
             [MoleMethod("Remove", MoleBindingFlags.Public | MoleBindingFlags.Instance)]
             set {
-                Microsoft.Moles.Framework.MolesDelegates.Func<GenericEntity, System.Collections.Generic.KeyValuePair<string, object>, System.Boolean> Func = value.UnCurry<GenericEntity, System.Collections.Generic.KeyValuePair<string, object>, System.Boolean>();
-                Type targetType = typeof(GenericEntity);
-                GenericEntity instance = this.Instance;
-                string name = "Remove";
                 // Remove has two overloads; the KeyValuePair parameter type selects this one
                 // instead of Remove(string).
-                Type[] systemTypes = new Type[1] {
-                        typeof(System.Collections.Generic.KeyValuePair<string, object>)
-                    };
-                MoleRuntime.SetMolePublicInstance((System.Delegate)Func, targetType, (object)instance, name, systemTypes);
+                MoleRuntime.SetMolePublicInstance(value.UnCurry<GenericEntity, System.Collections.Generic.KeyValuePair<string, object>, System.Boolean>(), typeof(GenericEntity), this.Instance, "Remove", new Type[] {
+                        typeof(System.Collections.Generic.KeyValuePair<string, object>)});
             }
         }
         
@@ -333,16 +261,10 @@ namespace AzureToolkit.Moles {
         public Microsoft.Moles.Framework.MolesDelegates.Func<string, bool> RemoveString {
             [MoleMethod("Remove", MoleBindingFlags.Public | MoleBindingFlags.Instance)]
             set {
-                Microsoft.Moles.Framework.MolesDelegates.Func<GenericEntity, System.String, System.Boolean> Func = value.UnCurry<GenericEntity, System.String, System.Boolean>();
-                Type targetType = typeof(GenericEntity);
-                GenericEntity instance = this.Instance;
-                string name = "Remove";
                 // The string parameter type selects Remove(string) over the KeyValuePair overload
                 // of the same name.
-                Type[] systemTypes = new Type[1] {
-                        typeof(System.String)
-                    };
-                MoleRuntime.SetMolePublicInstance((System.Delegate)Func, targetType, (object)instance, name, systemTypes);
+                MoleRuntime.SetMolePublicInstance(value.UnCurry<GenericEntity, System.String, System.Boolean>(), typeof(GenericEntity), this.Instance, "Remove", new Type[] {
+                        typeof(System.String)});
             }
         }
         
@@ -353,12 +275,10 @@ namespace AzureToolkit.Moles {
         public Microsoft.Moles.Framework.MolesDelegates.Func<System.Collections.IEnumerator> SystemCollectionsIEnumerableGetEnumerator {
             [MoleMethod("System.Collections.IEnumerable.GetEnumerator", MoleBindingFlags.NonPublic | MoleBindingFlags.Instance)]
             set {
-                string name = "System.Collections.IEnumerable.GetEnumerator";
-                Type[] systemTypes = new Type[0] {};
                 // The non-generic GetEnumerator is an explicit interface member, so it is replaced
                 // separately from the public generic GetEnumerator. Replacing one does not replace
                 // the other.
-                MoleRuntime.SetMoleNonPublicInstance((System.Delegate)value.UnCurry<GenericEntity, System.Collections.IEnumerator>(), typeof(GenericEntity), (object)this.Instance, name, systemTypes);
+                MoleRuntime.SetMoleNonPublicInstance(value.UnCurry<GenericEntity, System.Collections.IEnumerator>(), typeof(GenericEntity), this.Instance, "System.Collections.IEnumerable.GetEnumerator", new Type[0]);
             }
         }
         
@@ -366,17 +286,11 @@ namespace AzureToolkit.Moles {
         public Microsoft.Moles.Framework.MolesDelegates.OutFunc<string, object, bool> TryGetValueStringObjectOut {
             [MoleMethod("TryGetValue", MoleBindingFlags.Public | MoleBindingFlags.Instance)]
             set {
-                Microsoft.Moles.Framework.MolesDelegates.OutFunc<GenericEntity, System.String, System.Object, System.Boolean> OutFunc = value.UnCurry<GenericEntity, System.String, System.Object, System.Boolean>();
-                Type targetType = typeof(GenericEntity);
-                GenericEntity instance = this.Instance;
-                string name = "TryGetValue";
-                Type[] systemTypes = new Type[2] {
-                        typeof(System.String),
-                        typeof(System.Object).MakeByRefType()
-                    };
                 // The second parameter type is made by-ref so that the lookup matches the out
                 // parameter of TryGetValue; a plain typeof(object) would not match that signature.
-                MoleRuntime.SetMolePublicInstance((System.Delegate)OutFunc, targetType, (object)instance, name, systemTypes);
+                MoleRuntime.SetMolePublicInstance(value.UnCurry<GenericEntity, System.String, System.Object, System.Boolean>(), typeof(GenericEntity), this.Instance, "TryGetValue", new Type[] {
+                        typeof(System.String),
+                        typeof(System.Object).MakeByRefType()});
             }
         }
         
@@ -387,9 +301,7 @@ namespace AzureToolkit.Moles {
         public Microsoft.Moles.Framework.MolesDelegates.Func<System.Collections.Generic.ICollection<object>> ValuesGet {
             [MoleMethod("get_Values", MoleBindingFlags.Public | MoleBindingFlags.Instance)]
             set {
-                string name = "get_Values";
-                Type[] systemTypes = new Type[0] {};
-                MoleRuntime.SetMolePublicInstance((System.Delegate)value.UnCurry<GenericEntity, System.Collections.Generic.ICollection<System.Object>>(), typeof(GenericEntity), (object)this.Instance, name, systemTypes);
+                MoleRuntime.SetMolePublicInstance(value.UnCurry<GenericEntity, System.Collections.Generic.ICollection<System.Object>>(), typeof(GenericEntity), this.Instance, "get_Values", new Type[0]);
             }
         }
         
@@ -400,16 +312,11 @@ namespace AzureToolkit.Moles {
             public static Microsoft.Moles.Framework.MolesDelegates.Action<GenericEntity, string, object> AddStringObject {
                 [MoleMethod("Add", MoleBindingFlags.Public | MoleBindingFlags.Instance)]
                 set {
-                    Microsoft.Moles.Framework.MolesDelegates.Action<GenericEntity, System.String, System.Object> Action = value;
-                    Type targetType = typeof(GenericEntity);
-                    string name = "Add";
-                    Type[] systemTypes = new Type[2] {
-                            typeof(System.String),
-                            typeof(System.Object)
-                        };
                     // A null instance makes this replacement apply to every GenericEntity. The
                     // delegate already takes the receiver first, so no UnCurry is needed.
-                    MoleRuntime.SetMolePublicInstance((System.Delegate)Action, targetType, (object)null, name, systemTypes);
+                    MoleRuntime.SetMolePublicInstance(value, typeof(GenericEntity), null, "Add", new Type[] {
+                            typeof(System.String),
+                            typeof(System.Object)});
                 }
             }
             
@@ -417,13 +324,8 @@ namespace AzureToolkit.Moles {
             public static Microsoft.Moles.Framework.MolesDelegates.Action<GenericEntity, System.Collections.Generic.KeyValuePair<string, object>> AddKeyValuePairOfStringObject {
                 [MoleMethod("Add", MoleBindingFlags.Public | MoleBindingFlags.Instance)]
                 set {
-                    Microsoft.Moles.Framework.MolesDelegates.Action<GenericEntity, System.Collections.Generic.KeyValuePair<string, object>> Action = value;
-                    Type targetType = typeof(GenericEntity);
-                    string name = "Add";
-                    Type[] systemTypes = new Type[1] {
-                            typeof(System.Collections.Generic.KeyValuePair<string, object>)
-                        };
-                    MoleRuntime.SetMolePublicInstance((System.Delegate)Action, targetType, (object)null, name, systemTypes);
+                    MoleRuntime.SetMolePublicInstance(value, typeof(GenericEntity), null, "Add", new Type[] {
+                            typeof(System.Collections.Generic.KeyValuePair<string, object>)});
                 }
             }
             
@@ -431,9 +333,7 @@ namespace AzureToolkit.Moles {
             public static Microsoft.Moles.Framework.MolesDelegates.Action<GenericEntity> Clear {
                 [MoleMethod("Clear", MoleBindingFlags.Public | MoleBindingFlags.Instance)]
                 set {
-                    string name = "Clear";
-                    Type[] systemTypes = new Type[0] {};
-                    MoleRuntime.SetMolePublicInstance((System.Delegate)value, typeof(GenericEntity), (object)null, name, systemTypes);
+                    MoleRuntime.SetMolePublicInstance(value, typeof(GenericEntity), null, "Clear", new Type[0]);
                 }
             }
             
@@ -441,13 +341,8 @@ namespace AzureToolkit.Moles {
             public static Microsoft.Moles.Framework.MolesDelegates.Func<GenericEntity, string, bool> ContainsKeyString {
                 [MoleMethod("ContainsKey", MoleBindingFlags.Public | MoleBindingFlags.Instance)]
                 set {
-                    Microsoft.Moles.Framework.MolesDelegates.Func<GenericEntity, System.String, System.Boolean> Func = value;
-                    Type targetType = typeof(GenericEntity);
-                    string name = "ContainsKey";
-                    Type[] systemTypes = new Type[1] {
-                            typeof(System.String)
-                        };
-                    MoleRuntime.SetMolePublicInstance((System.Delegate)Func, targetType, (object)null, name, systemTypes);
+                    MoleRuntime.SetMolePublicInstance(value, typeof(GenericEntity), null, "ContainsKey", new Type[] {
+                            typeof(System.String)});
                 }
             }
             
@@ -455,13 +350,8 @@ namespace AzureToolkit.Moles {
             public static Microsoft.Moles.Framework.MolesDelegates.Func<GenericEntity, System.Collections.Generic.KeyValuePair<string, object>, bool> ContainsKeyValuePairOfStringObject {
                 [MoleMethod("Contains", MoleBindingFlags.Public | MoleBindingFlags.Instance)]
                 set {
-                    Microsoft.Moles.Framework.MolesDelegates.Func<GenericEntity, System.Collections.Generic.KeyValuePair<string, object>, System.Boolean> Func = value;
-                    Type targetType = typeof(GenericEntity);
-                    string name = "Contains";
-                    Type[] systemTypes = new Type[1] {
-                            typeof(System.Collections.Generic.KeyValuePair<string, object>)
-                        };
-                    MoleRuntime.SetMolePublicInstance((System.Delegate)Func, targetType, (object)null, name, systemTypes);
+                    MoleRuntime.SetMolePublicInstance(value, typeof(GenericEntity), null, "Contains", new Type[] {
+                            typeof(System.Collections.Generic.KeyValuePair<string, object>)});
                 }
             }
             
@@ -469,14 +359,9 @@ namespace AzureToolkit.Moles {
             public static Microsoft.Moles.Framework.MolesDelegates.Action<GenericEntity, System.Collections.Generic.KeyValuePair<string, object>[], int> CopyToKeyValuePairOfStringObjectArrayInt32 {
                 [MoleMethod("CopyTo", MoleBindingFlags.Public | MoleBindingFlags.Instance)]
                 set {
-                    Microsoft.Moles.Framework.MolesDelegates.Action<GenericEntity, System.Collections.Generic.KeyValuePair<string, object>[], int> Action = value;
-                    Type targetType = typeof(GenericEntity);
-                    string name = "CopyTo";
-                    Type[] systemTypes = new Type[2] {
+                    MoleRuntime.SetMolePublicInstance(value, typeof(GenericEntity), null, "CopyTo", new Type[] {
                             typeof(System.Collections.Generic.KeyValuePair<string, object>[]),
-                            typeof(int)
-                        };
-                    MoleRuntime.SetMolePublicInstance((System.Delegate)Action, targetType, (object)null, name, systemTypes);
+                            typeof(int)});
                 }
             }
             
@@ -484,9 +369,7 @@ namespace AzureToolkit.Moles {
             public static Microsoft.Moles.Framework.MolesDelegates.Func<GenericEntity, int> CountGet {
                 [MoleMethod("get_Count", MoleBindingFlags.Public | MoleBindingFlags.Instance)]
                 set {
-                    string name = "get_Count";
-                    Type[] systemTypes = new Type[0] {};
-                    MoleRuntime.SetMolePublicInstance((System.Delegate)value, typeof(GenericEntity), (object)null, name, systemTypes);
+                    MoleRuntime.SetMolePublicInstance(value, typeof(GenericEntity), null, "get_Count", new Type[0]);
                 }
             }
             
@@ -499,9 +382,7 @@ namespace AzureToolkit.Moles {
             public static Microsoft.Moles.Framework.MolesDelegates.Func<GenericEntity, System.Collections.Generic.IEnumerator<System.Collections.Generic.KeyValuePair<string, object>>> GetEnumerator {
                 [MoleMethod("GetEnumerator", MoleBindingFlags.Public | MoleBindingFlags.Instance)]
                 set {
-                    string name = "GetEnumerator";
-                    Type[] systemTypes = new Type[0] {};
-                    MoleRuntime.SetMolePublicInstance((System.Delegate)value, typeof(GenericEntity), (object)null, name, systemTypes);
+                    MoleRuntime.SetMolePublicInstance(value, typeof(GenericEntity), null, "GetEnumerator", new Type[0]);
                 }
             }
             
@@ -509,9 +390,7 @@ namespace AzureToolkit.Moles {
             public static Microsoft.Moles.Framework.MolesDelegates.Func<GenericEntity, bool> IsReadOnlyGet {
                 [MoleMethod("get_IsReadOnly", MoleBindingFlags.Public | MoleBindingFlags.Instance)]
                 set {
-                    string name = "get_IsReadOnly";
-                    Type[] systemTypes = new Type[0] {};
-                    MoleRuntime.SetMolePublicInstance((System.Delegate)value, typeof(GenericEntity), (object)null, name, systemTypes);
+                    MoleRuntime.SetMolePublicInstance(value, typeof(GenericEntity), null, "get_IsReadOnly", new Type[0]);
                 }
             }
             
@@ -519,13 +398,8 @@ namespace AzureToolkit.Moles {
             public static Microsoft.Moles.Framework.MolesDelegates.Func<GenericEntity, string, object> ItemGetString {
                 [MoleMethod("get_Item", MoleBindingFlags.Public | MoleBindingFlags.Instance)]
                 set {
-                    Microsoft.Moles.Framework.MolesDelegates.Func<GenericEntity, System.String, System.Object> Func = value;
-                    Type targetType = typeof(GenericEntity);
-                    string name = "get_Item";
-                    Type[] systemTypes = new Type[1] {
-                            typeof(System.String)
-                        };
-                    MoleRuntime.SetMolePublicInstance((System.Delegate)Func, targetType, (object)null, name, systemTypes);
+                    MoleRuntime.SetMolePublicInstance(value, typeof(GenericEntity), null, "get_Item", new Type[] {
+                            typeof(System.String)});
                 }
             }
             
@@ -533,14 +407,9 @@ namespace AzureToolkit.Moles {
             public static Microsoft.Moles.Framework.MolesDelegates.Action<GenericEntity, string, object> ItemSetStringObject {
                 [MoleMethod("set_Item", MoleBindingFlags.Public | MoleBindingFlags.Instance)]
                 set {
-                    Microsoft.Moles.Framework.MolesDelegates.Action<GenericEntity, System.String, System.Object> Action = value;
-                    Type targetType = typeof(GenericEntity);
-                    string name = "set_Item";
-                    Type[] systemTypes = new Type[2] {
+                    MoleRuntime.SetMolePublicInstance(value, typeof(GenericEntity), null, "set_Item", new Type[] {
                             typeof(System.String),
-                            typeof(System.Object)
-                        };
-                    MoleRuntime.SetMolePublicInstance((System.Delegate)Action, targetType, (object)null, name, systemTypes);
+                            typeof(System.Object)});
                 }
             }
             
@@ -551,15 +420,10 @@ namespace AzureToolkit.Moles {
             public static Microsoft.Moles.Framework.MolesDelegates.Func<GenericEntity, string, object> ItemSystemCollectionsGenericIDictionarySystemStringSystemObjectgetString {
                 [MoleMethod("System.Collections.Generic.IDictionary<System.String,System.Object>.get_Item", MoleBindingFlags.NonPublic | MoleBindingFlags.Instance)]
                 set {
-                    Microsoft.Moles.Framework.MolesDelegates.Func<GenericEntity, System.String, System.Object> Func = value;
-                    Type targetType = typeof(GenericEntity);
-                    string name = "System.Collections.Generic.IDictionary<System.String,System.Object>.get_Item";
-                    Type[] systemTypes = new Type[1] {
-                            typeof(System.String)
-                        };
                     // Uses the non-public path because the interface-qualified name refers to an
                     // explicit implementation, not the public indexer.
-                    MoleRuntime.SetMoleNonPublicInstance((System.Delegate)Func, targetType, (object)null, name, systemTypes);
+                    MoleRuntime.SetMoleNonPublicInstance(value, typeof(GenericEntity), null, "System.Collections.Generic.IDictionary<System.String,System.Object>.get_Item", new Type[] {
+                            typeof(System.String)});
                 }
             }
             
@@ -570,16 +434,11 @@ namespace AzureToolkit.Moles {
             public static Microsoft.Moles.Framework.MolesDelegates.Action<GenericEntity, string, object> ItemSystemCollectionsGenericIDictionarySystemStringSystemObjectsetStringObject {
                 [MoleMethod("System.Collections.Generic.IDictionary<System.String,System.Object>.set_Item", MoleBindingFlags.NonPublic | MoleBindingFlags.Instance)]
                 set {
-                    Microsoft.Moles.Framework.MolesDelegates.Action<GenericEntity, System.String, System.Object> Action = value;
-                    Type targetType = typeof(GenericEntity);
-                    string name = "System.Collections.Generic.IDictionary<System.String,System.Object>.set_Item";
-                    Type[] systemTypes = new Type[2] {
-                            typeof(System.String),
-                            typeof(System.Object)
-                        };
                     // Non-public path for the explicit IDictionary setter. It is distinct from the
                     // public set_Item handled by ItemSetStringObject.
-                    MoleRuntime.SetMoleNonPublicInstance((System.Delegate)Action, targetType, (object)null, name, systemTypes);
+                    MoleRuntime.SetMoleNonPublicInstance(value, typeof(GenericEntity), null, "System.Collections.Generic.IDictionary<System.String,System.Object>.set_Item", new Type[] {
+                            typeof(System.String),
+                            typeof(System.Object)});
                 }
             }
             
@@ -590,9 +449,7 @@ namespace AzureToolkit.Moles {
             public static Microsoft.Moles.Framework.MolesDelegates.Func<GenericEntity, System.Collections.Generic.ICollection<string>> KeysGet {
                 [MoleMethod("get_Keys", MoleBindingFlags.Public | MoleBindingFlags.Instance)]
                 set {
-                    string name = "get_Keys";
-                    Type[] systemTypes = new Type[0] {};
-                    MoleRuntime.SetMolePublicInstance((System.Delegate)value, typeof(GenericEntity), (object)null, name, systemTypes);
+                    MoleRuntime.SetMolePublicInstance(value, typeof(GenericEntity), null, "get_Keys", new Type[0]);
                 }
             }
             
@@ -600,13 +457,8 @@ namespace AzureToolkit.Moles {
             public static Microsoft.Moles.Framework.MolesDelegates.Func<GenericEntity, System.Collections.Generic.KeyValuePair<string, object>, bool> RemoveKeyValuePairOfStringObject {
                 [MoleMethod("Remove", MoleBindingFlags.Public | MoleBindingFlags.Instance)]
                 set {
-                    Microsoft.Moles.Framework.MolesDelegates.Func<GenericEntity, System.Collections.Generic.KeyValuePair<string, object>, System.Boolean> Func = value;
-                    Type targetType = typeof(GenericEntity);
-                    string name = "Remove";
-                    Type[] systemTypes = new Type[1] {
-                            typeof(System.Collections.Generic.KeyValuePair<string, object>)
-                        };
-                    MoleRuntime.SetMolePublicInstance((System.Delegate)Func, targetType, (object)null, name, systemTypes);
+                    MoleRuntime.SetMolePublicInstance(value, typeof(GenericEntity), null, "Remove", new Type[] {
+                            typeof(System.Collections.Generic.KeyValuePair<string, object>)});
                 }
             }
             
@@ -614,13 +466,8 @@ namespace AzureToolkit.Moles {
             public static Microsoft.Moles.Framework.MolesDelegates.Func<GenericEntity, string, bool> RemoveString {
                 [MoleMethod("Remove", MoleBindingFlags.Public | MoleBindingFlags.Instance)]
                 set {
-                    Microsoft.Moles.Framework.MolesDelegates.Func<GenericEntity, System.String, System.Boolean> Func = value;
-                    Type targetType = typeof(GenericEntity);
-                    string name = "Remove";
-                    Type[] systemTypes = new Type[1] {
-                            typeof(System.String)
-                        };
-                    MoleRuntime.SetMolePublicInstance((System.Delegate)Func, targetType, (object)null, name, systemTypes);
+                    MoleRuntime.SetMolePublicInstance(value, typeof(GenericEntity), null, "Remove", new Type[] {
+                            typeof(System.String)});
                 }
             }
             
@@ -631,11 +478,9 @@ namespace AzureToolkit.Moles {
             public static Microsoft.Moles.Framework.MolesDelegates.Func<GenericEntity, System.Collections.IEnumerator> SystemCollectionsIEnumerableGetEnumerator {
                 [MoleMethod("System.Collections.IEnumerable.GetEnumerator", MoleBindingFlags.NonPublic | MoleBindingFlags.Instance)]
                 set {
-                    string name = "System.Collections.IEnumerable.GetEnumerator";
-                    Type[] systemTypes = new Type[0] {};
                     // Replaces only the non-generic explicit enumerator. Set GetEnumerator as well
                     // if both kinds of enumeration must be covered.
-                    MoleRuntime.SetMoleNonPublicInstance((System.Delegate)value, typeof(GenericEntity), (object)null, name, systemTypes);
+                    MoleRuntime.SetMoleNonPublicInstance(value, typeof(GenericEntity), null, "System.Collections.IEnumerable.GetEnumerator", new Type[0]);
                 }
             }
             
@@ -643,16 +488,11 @@ namespace AzureToolkit.Moles {
             public static Microsoft.Moles.Framework.MolesDelegates.OutFunc<GenericEntity, string, object, bool> TryGetValueStringObjectOut {
                 [MoleMethod("TryGetValue", MoleBindingFlags.Public | MoleBindingFlags.Instance)]
                 set {
-                    Microsoft.Moles.Framework.MolesDelegates.OutFunc<GenericEntity, System.String, System.Object, System.Boolean> OutFunc = value;
-                    Type targetType = typeof(GenericEntity);
-                    string name = "TryGetValue";
-                    Type[] systemTypes = new Type[2] {
-                            typeof(System.String),
-                            typeof(System.Object).MakeByRefType()
-                        };
                     // The second parameter type is made by-ref so that it matches the out
                     // parameter of TryGetValue, as in the per-instance setter.
-                    MoleRuntime.SetMolePublicInstance((System.Delegate)OutFunc, targetType, (object)null, name, systemTypes);
+                    MoleRuntime.SetMolePublicInstance(value, typeof(GenericEntity), null, "TryGetValue", new Type[] {
+                            typeof(System.String),
+                            typeof(System.Object).MakeByRefType()});
                 }
             }
             
@@ -663,9 +503,7 @@ namespace AzureToolkit.Moles {
             public static Microsoft.Moles.Framework.MolesDelegates.Func<GenericEntity, System.Collections.Generic.ICollection<object>> ValuesGet {
                 [MoleMethod("get_Values", MoleBindingFlags.Public | MoleBindingFlags.Instance)]
                 set {
-                    string name = "get_Values";
-                    Type[] systemTypes = new Type[0] {};
-                    MoleRuntime.SetMolePublicInstance((System.Delegate)value, typeof(GenericEntity), (object)null, name, systemTypes);
+                    MoleRuntime.SetMolePublicInstance(value, typeof(GenericEntity), null, "get_Values", new Type[0]);
                 }
             }
         }

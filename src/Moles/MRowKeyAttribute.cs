@@ -63,7 +63,7 @@ namespace AzureToolkit.Moles
             {
                 // An empty type array selects the parameterless constructor. A null target makes
                 // the detour apply to every construction.
-                Microsoft.Moles.Framework.Moles.MoleRuntime.SetMolePublicInstance((value as System.Delegate), typeof(RowKeyAttribute), null, ".ctor", new System.Type[0]);
+                Microsoft.Moles.Framework.Moles.MoleRuntime.SetMolePublicInstance(value, typeof(RowKeyAttribute), null, ".ctor", new System.Type[0]);
             }
         }
 
@@ -77,7 +77,7 @@ namespace AzureToolkit.Moles
             {
                 // The delegate receives the new attribute and the constructor's string argument.
                 // The real constructor body does not run while the detour is set.
-                Microsoft.Moles.Framework.Moles.MoleRuntime.SetMolePublicInstance((value as System.Delegate), typeof(RowKeyAttribute), null, ".ctor", new System.Type[] {typeof(string)});
+                Microsoft.Moles.Framework.Moles.MoleRuntime.SetMolePublicInstance(value, typeof(RowKeyAttribute), null, ".ctor", new System.Type[] {typeof(string)});
             }
         }
         
@@ -121,9 +121,9 @@ namespace AzureToolkit.Moles
                 [MoleMethod("get_Prefix", MoleBindingFlags.IsPublic | MoleBindingFlags.IsInstance)]
                 set
                 {
-                    // The value is already in instance-first form, so it is cast to Delegate and
-                    // passed without UnCurry.
-                    Microsoft.Moles.Framework.Moles.MoleRuntime.SetMolePublicInstance((value as System.Delegate), typeof(RowKeyAttribute), null, "get_Prefix", new System.Type[0]);
+                    // The value is already in instance-first form, so it is passed without
+                    // UnCurry.
+                    Microsoft.Moles.Framework.Moles.MoleRuntime.SetMolePublicInstance(value, typeof(RowKeyAttribute), null, "get_Prefix", new System.Type[0]);
                 }
             }
             
@@ -135,7 +135,7 @@ namespace AzureToolkit.Moles
                 [MoleMethod("set_Prefix", MoleBindingFlags.IsPublic | MoleBindingFlags.IsInstance)]
                 set
                 {
-                    Microsoft.Moles.Framework.Moles.MoleRuntime.SetMolePublicInstance((value as System.Delegate), typeof(RowKeyAttribute), null, "set_Prefix", new System.Type[] {typeof(string)});
+                    Microsoft.Moles.Framework.Moles.MoleRuntime.SetMolePublicInstance(value, typeof(RowKeyAttribute), null, "set_Prefix", new System.Type[] {typeof(string)});
                 }
             }
         }

@@ -83,9 +83,9 @@ namespace AzureToolkit.Handlers.Moles
                 // allocation of this closed type, not just the wrapped instance. The delegate gets
                 // the new object first and the IAzureQueue<TMessage> argument second.
                 MoleRuntime.SetMoleNonPublicInstance<global::Microsoft.Moles.Framework.MolesDelegates.Action<global::AzureToolkit.Handlers.BatchProcessingQueueHandler<TMessage>, global::AzureToolkit.IAzureQueue<TMessage>>>(
-                   (global::Microsoft.Moles.Framework.MolesDelegates.Action<global::AzureToolkit.Handlers.BatchProcessingQueueHandler<TMessage>, global::AzureToolkit.IAzureQueue<TMessage>>)value,
+                   value,
                    typeof(global::AzureToolkit.Handlers.BatchProcessingQueueHandler<TMessage>),
-                   (object)null,
+                   null,
                    ".ctor",
                    new Type[] { typeof(global::AzureToolkit.IAzureQueue<TMessage>) });
             }
@@ -183,7 +183,7 @@ namespace AzureToolkit.Handlers.Moles
                 // No instance argument and no UnCurry are used, because a static method has no
                 // receiver to bind or scope to.
                 MoleRuntime.SetMolePublicStatic<global::Microsoft.Moles.Framework.MolesDelegates.Func<global::AzureToolkit.IAzureQueue<TMessage>, global::AzureToolkit.Handlers.BatchProcessingQueueHandler<TMessage>>>(
-                   (global::Microsoft.Moles.Framework.MolesDelegates.Func<global::AzureToolkit.IAzureQueue<TMessage>, global::AzureToolkit.Handlers.BatchProcessingQueueHandler<TMessage>>)value,
+                   value,
                    typeof(global::AzureToolkit.Handlers.BatchProcessingQueueHandler<TMessage>),
                    "For",
                    new Type[] { typeof(global::AzureToolkit.IAzureQueue<TMessage>) });
@@ -285,11 +285,11 @@ namespace AzureToolkit.Handlers.Moles
                 set
                 {
                     // A null instance means the detour is not scoped to one object. The delegate
-                    // is cast rather than uncurried because it already takes the receiver.
+                    // is passed as it is, not uncurried, because it already takes the receiver.
                     MoleRuntime.SetMoleNonPublicInstance<global::Microsoft.Moles.Framework.MolesDelegates.Func<global::AzureToolkit.Handlers.BatchProcessingQueueHandler<TMessage>, global::AzureToolkit.IBatchCommand<TMessage>, bool>>(
-                       (global::Microsoft.Moles.Framework.MolesDelegates.Func<global::AzureToolkit.Handlers.BatchProcessingQueueHandler<TMessage>, global::AzureToolkit.IBatchCommand<TMessage>, bool>)value,
+                       value,
                        typeof(global::AzureToolkit.Handlers.BatchProcessingQueueHandler<TMessage>),
-                       (object)null,
+                       null,
                        "Cycle",
                        new Type[] { typeof(global::AzureToolkit.IBatchCommand<TMessage>) });
                 }
@@ -312,9 +312,9 @@ namespace AzureToolkit.Handlers.Moles
                     // with a per-instance Do delegate on the same object is left to the Moles
                     // runtime.
                     MoleRuntime.SetMolePublicInstance<global::Microsoft.Moles.Framework.MolesDelegates.Action<global::AzureToolkit.Handlers.BatchProcessingQueueHandler<TMessage>, global::AzureToolkit.IBatchCommand<TMessage>>>(
-                       (global::Microsoft.Moles.Framework.MolesDelegates.Action<global::AzureToolkit.Handlers.BatchProcessingQueueHandler<TMessage>, global::AzureToolkit.IBatchCommand<TMessage>>)value,
+                       value,
                        typeof(global::AzureToolkit.Handlers.BatchProcessingQueueHandler<TMessage>),
-                       (object)null,
+                       null,
                        "Do",
                        new Type[] { typeof(global::AzureToolkit.IBatchCommand<TMessage>) });
                 }
@@ -335,9 +335,9 @@ namespace AzureToolkit.Handlers.Moles
                 {
                     // Here the receiver is the explicit first argument, so no UnCurry is needed.
                     MoleRuntime.SetMolePublicInstance<global::Microsoft.Moles.Framework.MolesDelegates.Func<global::AzureToolkit.Handlers.BatchProcessingQueueHandler<TMessage>, global::System.TimeSpan, global::AzureToolkit.Handlers.BatchProcessingQueueHandler<TMessage>>>(
-                       (global::Microsoft.Moles.Framework.MolesDelegates.Func<global::AzureToolkit.Handlers.BatchProcessingQueueHandler<TMessage>, global::System.TimeSpan, global::AzureToolkit.Handlers.BatchProcessingQueueHandler<TMessage>>)value,
+                       value,
                        typeof(global::AzureToolkit.Handlers.BatchProcessingQueueHandler<TMessage>),
-                       (object)null,
+                       null,
                        "Every",
                        new Type[] { typeof(global::System.TimeSpan) });
                 }
@@ -357,9 +357,9 @@ namespace AzureToolkit.Handlers.Moles
                 {
                     // A null instance makes this the type-wide detour for OnThreads.
                     MoleRuntime.SetMolePublicInstance<global::Microsoft.Moles.Framework.MolesDelegates.Func<global::AzureToolkit.Handlers.BatchProcessingQueueHandler<TMessage>, int, global::AzureToolkit.Handlers.BatchProcessingQueueHandler<TMessage>>>(
-                       (global::Microsoft.Moles.Framework.MolesDelegates.Func<global::AzureToolkit.Handlers.BatchProcessingQueueHandler<TMessage>, int, global::AzureToolkit.Handlers.BatchProcessingQueueHandler<TMessage>>)value,
+                       value,
                        typeof(global::AzureToolkit.Handlers.BatchProcessingQueueHandler<TMessage>),
-                       (object)null,
+                       null,
                        "OnThreads",
                        new Type[] { typeof(int) });
                 }
@@ -379,9 +379,9 @@ namespace AzureToolkit.Handlers.Moles
                 {
                     // A null instance makes this the type-wide detour for WithBatchesOf.
                     MoleRuntime.SetMolePublicInstance<global::Microsoft.Moles.Framework.MolesDelegates.Func<global::AzureToolkit.Handlers.BatchProcessingQueueHandler<TMessage>, int, global::AzureToolkit.Handlers.BatchProcessingQueueHandler<TMessage>>>(
-                       (global::Microsoft.Moles.Framework.MolesDelegates.Func<global::AzureToolkit.Handlers.BatchProcessingQueueHandler<TMessage>, int, global::AzureToolkit.Handlers.BatchProcessingQueueHandler<TMessage>>)value,
+                       value,
                        typeof(global::AzureToolkit.Handlers.BatchProcessingQueueHandler<TMessage>),
-                       (object)null,
+                       null,
                        "WithBatchesOf",
                        new Type[] { typeof(int) });
                 }
@@ -402,9 +402,9 @@ namespace AzureToolkit.Handlers.Moles
                 {
                     // A null instance makes this the type-wide detour for WithRetries.
                     MoleRuntime.SetMolePublicInstance<global::Microsoft.Moles.Framework.MolesDelegates.Func<global::AzureToolkit.Handlers.BatchProcessingQueueHandler<TMessage>, int, global::AzureToolkit.Handlers.BatchProcessingQueueHandler<TMessage>>>(
-                       (global::Microsoft.Moles.Framework.MolesDelegates.Func<global::AzureToolkit.Handlers.BatchProcessingQueueHandler<TMessage>, int, global::AzureToolkit.Handlers.BatchProcessingQueueHandler<TMessage>>)value,
+                       value,
                        typeof(global::AzureToolkit.Handlers.BatchProcessingQueueHandler<TMessage>),
-                       (object)null,
+                       null,
                        "WithRetries",
                        new Type[] { typeof(int) });
                 }

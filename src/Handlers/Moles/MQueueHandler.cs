@@ -43,13 +43,12 @@ namespace AzureToolkit.Handlers.Moles
         public static void ForIAzureQueueOfT<T>(global::Microsoft.Moles.Framework.MolesDelegates.Func<global::AzureToolkit.IAzureQueue<T>, global::AzureToolkit.Handlers.QueueHandler<T>> mole)
                 where T : global::AzureToolkit.AzureQueueMessage
         {
-            // These are the generic method arguments used to pick the For<T> instantiation; each T
-            // a test uses needs its own call.
-            global::System.Type[] gsigArgs0 = new System.Type[] {
-                            typeof(T)};
+            // The first Type array holds the generic method arguments used to pick the For<T>
+            // instantiation; each T a test uses needs its own call.
             // The second Type array is the parameter list, IAzureQueue<T>, used to tell For apart
             // from any other overload with the same name.
-            global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetGenericMolePublicStatic(mole, typeof(global::AzureToolkit.Handlers.QueueHandler), "For", gsigArgs0, new global::System.Type[] {
+            global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetGenericMolePublicStatic(mole, typeof(global::AzureToolkit.Handlers.QueueHandler), "For", new global::System.Type[] {
+                            typeof(T)}, new global::System.Type[] {
                         typeof(global::AzureToolkit.IAzureQueue<T>)});
         }
     }
