@@ -21,7 +21,7 @@ namespace AzureToolkit.Moles
         /// <summary>
         /// Constructs a mole instance bounded to <paramref name="instance"/>
         /// </summary>
-        /// <param name="instance">The object stubbled</param>
+        /// <param name="instance">The object moled</param>
         public MAzureTableBase(global::AzureToolkit.AzureTableBase<T> @instance) : 
                 base(@instance)
         {

@@ -5,7 +5,7 @@ using Microsoft.Moles.Framework.Moles;
 
 namespace AzureToolkit.Moles
 {
-    /// <summary>Stub type of AzureToolkit.RowKeyAttribute</summary>
+    /// <summary>Mole type of AzureToolkit.RowKeyAttribute</summary>
     [MoleClass(typeof(RowKeyAttribute))]
     [DebuggerDisplay("Mole = RowKeyAttribute")]
     [DebuggerNonUserCode()]

@@ -31,11 +31,10 @@ namespace AzureToolkit.Moles {
         }
         
         /// <summary>
-        /// The parameter name is passed through as given; the argument goes to the base constructor
-        /// unchanged.
+        /// The container name goes to the base constructor unchanged.
         /// </summary>
-        public SEntitiesBlobContainer(CloudStorageAccount account, string conatinerName) : 
-                base(account, conatinerName) {
+        public SEntitiesBlobContainer(CloudStorageAccount account, string containerName) : 
+                base(account, containerName) {
             this.InitializeStub();
         }
         

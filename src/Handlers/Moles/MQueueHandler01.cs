@@ -4,7 +4,7 @@ using Microsoft.Moles.Framework;
 using Microsoft.Moles.Framework.Moles;
 namespace AzureToolkit.Handlers.Moles
 {
-    /// <summary>Stub type of AzureToolkit.Handlers.QueueHandler`1</summary>
+    /// <summary>Mole type of AzureToolkit.Handlers.QueueHandler`1</summary>
     [MoleClass(typeof(QueueHandler<>))]
     [DebuggerDisplay("Mole = QueueHandler`1")]
     [DebuggerNonUserCode()]

@@ -5,7 +5,7 @@ using Microsoft.Moles.Framework;
 using Microsoft.Moles.Framework.Moles;
 namespace AzureToolkit.Handlers.Moles
 {
-    /// <summary>Stub type of AzureToolkit.Handlers.TaskEngine</summary>
+    /// <summary>Mole type of AzureToolkit.Handlers.TaskEngine</summary>
     [MoleClass(typeof(TaskEngine))]
     [DebuggerDisplay("Mole = TaskEngine")]
     [DebuggerNonUserCode()]
